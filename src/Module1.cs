@@ -37,10 +37,10 @@ internal partial class Module1
 	internal static uint __exit_list_size_app_domain;
 
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+	internal static unsafe void** __onexitbegin_app_domain;
 
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* __onexitend_app_domain;
+	internal static unsafe void** __onexitend_app_domain;
 
 	[FixedAddressValueType]
 	internal static unsafe void* localHandle;
@@ -51,523 +51,531 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* _getFiberPtrId();
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern void _amsg_exit(int p0);
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern void __security_init_cookie();
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.StdCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern void Sleep(uint p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-	public static extern void ThrowModuleLoadException(string p0, System.Exception p1);
+	public static void ThrowModuleLoadException(string p0, System.Exception p1)
+	{
+		throw new b.ModuleLoadException(p0, p1);
+	}
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern void ThrowModuleLoadException(string p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern void RaiseModuleLoadError();
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
-	public static extern void ThrowNestedModuleLoadException(System.Exception p0, System.Exception p1);
+	public static void ThrowNestedModuleLoadException(System.Exception p0, System.Exception p1)
+	{
+		// p0 is the load failure, p1 the failure of the cleanup after it.
+		throw new b.ModuleLoadException("The C++ module failed to load and its cleanup failed.\n", p1) { NestedException = p0 };
+	}
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-	public static extern void RegisterModuleUninitializer(System.EventHandler p0);
+	public static void RegisterModuleUninitializer(System.EventHandler p0)
+	{
+		AppDomain.CurrentDomain.DomainUnload += p0;
+		AppDomain.CurrentDomain.ProcessExit += p0;
+	}
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern void _cexit();
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern void terminate();
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe std.locale.facet* ReleaseFacet(std.locale.facet* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe std.ExceptionBase* ConstructString(std.ExceptionBase* p0, std.ExceptionBase* p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe void DestroyString(std.ExceptionBase* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.ThisCall, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe sbyte* GetStringData(std.ExceptionBase* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe void* @new(uint p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void delete(void* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void FreeNativeMemory(void* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern void EnterLockit(int p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern void LeaveLockit(int p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe std.exception* ConstructException(std.exception* p0, std.exception* p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.ThisCall, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void DestroyException(std.exception* p0);
 
-	[DllImport("", EntryPoint = "abort", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", EntryPoint = "abort", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern void abort();
 
-	[DllImport("", EntryPoint = "_encode_pointer", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", EntryPoint = "_encode_pointer", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* _encode_pointer(void* p0);
 
-	[DllImport("", EntryPoint = "_decode_pointer", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", EntryPoint = "_decode_pointer", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* _decode_pointer(void* p0);
 
-	[DllImport("", EntryPoint = "_encoded_null", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", EntryPoint = "_encoded_null", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* _encoded_null();
 
-	[DllImport("", EntryPoint = "__FrameUnwindFilter", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", EntryPoint = "__FrameUnwindFilter", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe std.ExceptionBase* ConstructString(std.ExceptionBase* p0, sbyte* p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe sbyte* GetExceptionWhat(std.exception* p0);
 
-	[DllImport("", EntryPoint = "__CxxUnregisterExceptionObject", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", EntryPoint = "__CxxUnregisterExceptionObject", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-	[DllImport("", EntryPoint = "__CxxQueryExceptionSize", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", EntryPoint = "__CxxQueryExceptionSize", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern int __CxxQueryExceptionSize();
 
-	[DllImport("", EntryPoint = "__CxxDetectRethrow", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", EntryPoint = "__CxxDetectRethrow", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int __CxxDetectRethrow(void* p0);
 
-	[DllImport("", EntryPoint = "__CxxRegisterExceptionObject", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", EntryPoint = "__CxxRegisterExceptionObject", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-	[DllImport("", EntryPoint = "__CxxExceptionFilter", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", EntryPoint = "__CxxExceptionFilter", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-	[DllImport("", EntryPoint = "_CxxThrowException", CallingConvention = CallingConvention.StdCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", EntryPoint = "_CxxThrowException", CallingConvention = CallingConvention.StdCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-	[DllImport("", EntryPoint = "_invalid_parameter_noinfo", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", EntryPoint = "_invalid_parameter_noinfo", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern void _invalid_parameter_noinfo();
 
-	[DllImport("", EntryPoint = "DeleteCriticalSection", CallingConvention = CallingConvention.StdCall, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", EntryPoint = "DeleteCriticalSection", CallingConvention = CallingConvention.StdCall, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_ExitCamera(uint p0);
 
-	[DllImport("", EntryPoint = "InitializeCriticalSection", CallingConvention = CallingConvention.StdCall, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", EntryPoint = "InitializeCriticalSection", CallingConvention = CallingConvention.StdCall, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void InitializeCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-	[DllImport("", EntryPoint = "LeaveCriticalSection", CallingConvention = CallingConvention.StdCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", EntryPoint = "LeaveCriticalSection", CallingConvention = CallingConvention.StdCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-	[DllImport("", EntryPoint = "EnterCriticalSection", CallingConvention = CallingConvention.StdCall, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", EntryPoint = "EnterCriticalSection", CallingConvention = CallingConvention.StdCall, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe std.exception* ConstructException(std.exception* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.ThisCall, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe std.exception* ConstructException(std.exception* p0, sbyte** p1);
 
-	[DllImport("", EntryPoint = "memset", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", EntryPoint = "memset", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* memset(void* p0, int p1, uint p2);
 
-	[DllImport("", EntryPoint = "memmove_s", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", EntryPoint = "memmove_s", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int memmove_s(void* p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.ThisCall, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe std.NativeStructEpsilon* CopyNativeStructEpsilon(std.NativeStructEpsilon* p0, std.NativeStructEpsilon* p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_BootBoost(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_GetImageHistogram(uint p0, int p1, int p2, uint* p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_FaceDetection(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_Zoom(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_Focus(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_ScenePreset(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_SetBlCompensation(uint p0, int p1, int p2, int p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_Sharpness(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_ImageStabilization(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern int is_SetRopEffect(uint p0, int p1, int p2, int p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_EdgeEnhancement(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_HotPixel(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_Transfer(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_GetComportNumber(uint p0, uint* p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_GetDuration(uint p0, uint p1, int* p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern int is_SetPacketFilter(int p0, uint p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_SetStarterFirmware(uint p0, sbyte* p1, uint p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_IpConfig(int p0, _UEYE_ETH_ADDR_MAC p1, uint p2, void* p3, uint p4);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_GetTestImageValueRange(uint p0, int p1, int* p2, int* p3);
 
-	[DllImport("", EntryPoint = "is_GetSupportedTestImages", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_GetSupportedTestImages", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_GetSupportedTestImages(uint p0, int* p1);
 
-	[DllImport("", EntryPoint = "is_SetSensorTestImage", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", EntryPoint = "is_SetSensorTestImage", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern int is_SetSensorTestImage(uint p0, int p1, int p2);
 
-	[DllImport("", EntryPoint = "is_EnableAutoExit", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_EnableAutoExit", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_EnableAutoExit(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_GetAutoInfo(uint p0, _UEYE_AUTO_INFO* p1);
 
-	[DllImport("", EntryPoint = "is_SetAutoParameter", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_SetAutoParameter", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_SetAutoParameter(uint p0, int p1, double* p2, double* p3);
 
-	[DllImport("", EntryPoint = "is_DirectRenderer", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", EntryPoint = "is_DirectRenderer", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_DirectRenderer(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_SetDisplayPos(uint p0, int p1, int p2);
 
-	[DllImport("", EntryPoint = "is_SetDisplayMode", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", EntryPoint = "is_SetDisplayMode", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern int is_SetDisplayMode(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_RenderBitmap(uint p0, int p1, HWND__* p2, int p3);
 
-	[DllImport("", EntryPoint = "is_GetTimeout", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_GetTimeout", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_GetTimeout(uint p0, uint p1, uint* p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern int is_SetTimeout(uint p0, uint p1, uint p2);
 
-	[DllImport("", EntryPoint = "is_SetGlobalShutter", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_SetGlobalShutter", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_SetGlobalShutter(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "is_DeviceFeature", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", EntryPoint = "is_DeviceFeature", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_DeviceFeature(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_SetHardwareGamma(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_SetGamma(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_SetColorCorrection(uint p0, int p1, double* p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_ColorTemperature(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_Saturation(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_SetSaturation(uint p0, int p1, int p2);
 
-	[DllImport("", EntryPoint = "is_GetColorDepth", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_GetColorDepth", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_GetColorDepth(uint p0, int* p1, int* p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_GetCameraLUT(uint p0, uint p1, uint p2, double* p3, double* p4, double* p5);
 
-	[DllImport("", EntryPoint = "is_SetCameraLUT", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_SetCameraLUT", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_SetCameraLUT(uint p0, uint p1, uint p2, double* p3, double* p4, double* p5);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_GetSensorScalerInfo(uint p0, _SENSORSCALERINFO* p1, int p2);
 
-	[DllImport("", EntryPoint = "is_SetSensorScaler", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_SetSensorScaler", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_SetSensorScaler(uint p0, uint p1, double p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_SetSubSampling(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern int is_SetBinning(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_ReadI2C(uint p0, int p1, int p2, byte* p3, int p4);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_WriteI2C(uint p0, int p1, int p2, byte* p3, int p4);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe uint mbstowcs(char* p0, sbyte* p1, uint p2);
 
-	[DllImport("", EntryPoint = "is_ReadEEPROM", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", EntryPoint = "is_ReadEEPROM", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_ReadEEPROM(uint p0, int p1, sbyte* p2, int p3);
 
-	[DllImport("", EntryPoint = "is_WriteEEPROM", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_WriteEEPROM", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_WriteEEPROM(uint p0, int p1, sbyte* p2, int p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe uint wcstombs(sbyte* p0, char* p1, uint p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_SetHdrKneepoints(uint p0, _KNEEPOINTARRAY* p1, int p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_GetHdrKneepointInfo(uint p0, _KNEEPOINTINFO* p1, int p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_GetHdrKneepoints(uint p0, _KNEEPOINTARRAY* p1, int p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_GetHdrMode(uint p0, int* p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_EnableHdr(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_GetColorConverter(uint p0, int p1, int* p2, int* p3, int* p4);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_SetColorConverter(uint p0, int p1, int p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_Convert(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_Configuration(uint p0, void* p1, uint p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern int is_ResetToDefault(uint p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_ParameterSet(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "is_ImageFile", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", EntryPoint = "is_ImageFile", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_ImageFile(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_IsVideoFinish(uint p0, int* p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_HasVideoStarted(uint p0, int* p1);
 
-	[DllImport("", EntryPoint = "is_StopLiveVideo", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", EntryPoint = "is_StopLiveVideo", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern int is_StopLiveVideo(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "is_CaptureVideo", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_CaptureVideo", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_CaptureVideo(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern int is_FreezeVideo(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_SetCameraID(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_InitCamera(uint* p0, HWND__* p1);
 
-	[DllImport("", EntryPoint = "is_GetUsedBandwidth", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_GetUsedBandwidth", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_GetUsedBandwidth(uint p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_GetNumberOfCameras(int* p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_GetBusSpeed(uint p0);
 
-	[DllImport("", EntryPoint = "is_GetCameraList", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", EntryPoint = "is_GetCameraList", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_GetCameraList(_UEYE_CAMERA_LIST* p0);
 
-	[DllImport("", EntryPoint = "is_GetDLLVersion", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", EntryPoint = "is_GetDLLVersion", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern int is_GetDLLVersion();
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_GetOsVersion();
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_GetError(uint p0, int* p1, sbyte** p2);
 
-	[DllImport("", EntryPoint = "is_SetErrorReport", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_SetErrorReport", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_SetErrorReport(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "is_CaptureStatus", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", EntryPoint = "is_CaptureStatus", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_CaptureStatus(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "is_CameraStatus", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_CameraStatus", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern uint is_CameraStatus(uint p0, int p1, uint p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_DeviceInfo(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_GetImageInfo(uint p0, int p1, _UEYEIMAGEINFO* p2, int p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_GetCameraInfo(uint p0, BOARDINFO* p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern int is_SetGainBoost(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "is_SetHWGainFactor", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_SetHWGainFactor", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_SetHWGainFactor(uint p0, int p1, int p2);
 
-	[DllImport("", EntryPoint = "is_SetHardwareGain", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", EntryPoint = "is_SetHardwareGain", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern int is_SetHardwareGain(uint p0, int p1, int p2, int p3, int p4);
 
-	[DllImport("", EntryPoint = "is_WaitForNextImage", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_WaitForNextImage", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_WaitForNextImage(uint p0, uint p1, sbyte** p2, int* p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_ExitImageQueue(uint p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern int is_InitImageQueue(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_ClearSequence(uint p0);
 
-	[DllImport("", EntryPoint = "is_LockSeqBuf", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", EntryPoint = "is_LockSeqBuf", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_LockSeqBuf(uint p0, int p1, sbyte* p2);
 
-	[DllImport("", EntryPoint = "is_UnlockSeqBuf", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_UnlockSeqBuf", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_UnlockSeqBuf(uint p0, int p1, sbyte* p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_GetActSeqBuf(uint p0, int* p1, sbyte** p2, sbyte** p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_AddToSequence(uint p0, sbyte* p1, int p2);
 
-	[DllImport("", EntryPoint = "is_CopyImageMemLines", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", EntryPoint = "is_CopyImageMemLines", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_CopyImageMemLines(uint p0, sbyte* p1, int p2, int p3, sbyte* p4);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_CopyImageMem(uint p0, sbyte* p1, int p2, sbyte* p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_SetAllocatedImageMem(uint p0, int p1, int p2, int p3, sbyte* p4, int* p5);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_GetActiveImageMem(uint p0, sbyte** p1, int* p2);
 
-	[DllImport("", EntryPoint = "is_GetImageMem", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_GetImageMem", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_GetImageMem(uint p0, void** p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_GetImageMemPitch(uint p0, int* p1);
 
-	[DllImport("", EntryPoint = "is_InquireImageMem", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", EntryPoint = "is_InquireImageMem", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_InquireImageMem(uint p0, sbyte* p1, int p2, int* p3, int* p4, int* p5, int* p6);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_SetColorMode(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_AOI(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_GetSensorInfo(uint p0, _SENSORINFO* p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_ImageFormat(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_SetImageMem(uint p0, sbyte* p1, int p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_FreeImageMem(uint p0, sbyte* p1, int p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_AllocImageMem(uint p0, int p1, int p2, int p3, sbyte** p4, int* p5);
 
-	[DllImport("", EntryPoint = "is_EnableMessage", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_EnableMessage", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_EnableMessage(uint p0, int p1, HWND__* p2);
 
-	[DllImport("", EntryPoint = "is_DisableEvent", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", EntryPoint = "is_DisableEvent", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern int is_DisableEvent(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern int is_EnableEvent(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "is_ExitEvent", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_ExitEvent", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_ExitEvent(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_InitEvent(uint p0, void* p1, int p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_IO(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "is_Trigger", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", EntryPoint = "is_Trigger", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_Trigger(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_ForceTrigger(uint p0);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_TriggerDebounce(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "is_SetExternalTrigger", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", EntryPoint = "is_SetExternalTrigger", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern int is_SetExternalTrigger(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int is_SetTriggerCounter(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern int is_SetTriggerDelay(uint p0, int p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_GetVsyncCount(uint p0, int* p1, int* p2);
 
-	[DllImport("", EntryPoint = "is_GetFramesPerSecond", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", EntryPoint = "is_GetFramesPerSecond", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_GetFramesPerSecond(uint p0, double* p1);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_SetOptimalCameraTiming(uint p0, int p1, int p2, int* p3, double* p4);
 
-	[DllImport("", EntryPoint = "is_GetFrameTimeRange", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", EntryPoint = "is_GetFrameTimeRange", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_GetFrameTimeRange(uint p0, double* p1, double* p2, double* p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_SetFrameRate(uint p0, double p1, double* p2);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe int is_PixelClock(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("camera_api", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe int is_Exposure(uint p0, uint p1, void* p2, uint p3);
 
-	[DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
+	[DllImport("msvcr90", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe uint wcslen(char* p0);
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1153,7 +1161,7 @@ internal partial class Module1
 			// 128 bytes hold 32 four-byte function pointers, which matches the capacity of 32 set
 			// just below. The start pointer is stored encoded.
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			lr = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+			lr = (void**)_encode_pointer(intPtr.ToPointer());
 			// Begin and end start out equal, which means the exit list is empty.
 			ls = lr;
 			lq = 32u;
@@ -1169,7 +1177,7 @@ internal partial class Module1
 		if (InitLocalAndCheck() == value)
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			__onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+			__onexitbegin_app_domain = (void**)_encode_pointer(intPtr.ToPointer());
 			__onexitend_app_domain = __onexitbegin_app_domain;
 			__exit_list_size_app_domain = 32u;
 		}
@@ -1318,7 +1326,7 @@ internal partial class Module1
 	internal static unsafe std.TreeContainer.iterator* EndTreeIterator(std.TreeContainer* t, std.TreeContainer.iterator* __unnamed001)
 	{
 		// The head, or sentinel, node is stored at offset 24 and serves as the end position.
-		MakeTreeIterator(__unnamed001, *(std.co._Node**)((byte*)t + 24), t);
+		MakeTreeIterator(__unnamed001, *(std.co._Nodeptr*)((byte*)t + 24), t);
 		std.TreeContainer.iterator* result = __unnamed001;
 		return result;
 	}
@@ -1414,21 +1422,21 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.co._Node** GetTreeNodeLeft(std.co._Node* _Pnode)
+	internal static unsafe std.co._Nodeptr* GetTreeNodeLeft(std.co._Node* _Pnode)
 	{
-		std.co._Node** result = (std.co._Node**)_Pnode;
+		std.co._Nodeptr* result = (std.co._Nodeptr*)_Pnode;
 		return result;
 	}
 
-	internal static unsafe std.co._Node** GetTreeNodeParent(std.co._Node* _Pnode)
+	internal static unsafe std.co._Nodeptr* GetTreeNodeParent(std.co._Node* _Pnode)
 	{
-		std.co._Node** result = (std.co._Node**)((byte*)_Pnode + 4);
+		std.co._Nodeptr* result = (std.co._Nodeptr*)((byte*)_Pnode + 4);
 		return result;
 	}
 
-	internal static unsafe std.co._Node** GetTreeNodeRight(std.co._Node* _Pnode)
+	internal static unsafe std.co._Nodeptr* GetTreeNodeRight(std.co._Node* _Pnode)
 	{
-		std.co._Node** result = (std.co._Node**)((byte*)_Pnode + 8);
+		std.co._Nodeptr* result = (std.co._Nodeptr*)((byte*)_Pnode + 8);
 		return result;
 	}
 
@@ -1446,11 +1454,11 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.co._Node** GetTreeHeadLink(std.TreeContainer* t)
+	internal static unsafe std.co._Nodeptr* GetTreeHeadLink(std.TreeContainer* t)
 	{
 		// The head node's left link holds the leftmost node, its parent link holds the root, and
 		// its right link holds the rightmost node.
-		std.co._Node** result = GetTreeNodeLeft(*(std.co._Node**)((byte*)t + 24));
+		std.co._Nodeptr* result = GetTreeNodeLeft(*(std.co._Nodeptr*)((byte*)t + 24));
 		return result;
 	}
 
@@ -1503,15 +1511,15 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.co._Node** GetTreeRightmostLink(std.TreeContainer* t)
+	internal static unsafe std.co._Nodeptr* GetTreeRightmostLink(std.TreeContainer* t)
 	{
-		std.co._Node** result = GetTreeNodeRight(*(std.co._Node**)((byte*)t + 24));
+		std.co._Nodeptr* result = GetTreeNodeRight(*(std.co._Nodeptr*)((byte*)t + 24));
 		return result;
 	}
 
-	internal static unsafe std.co._Node** GetTreeRootLink(std.TreeContainer* t)
+	internal static unsafe std.co._Nodeptr* GetTreeRootLink(std.TreeContainer* t)
 	{
-		std.co._Node** result = GetTreeNodeParent(*(std.co._Node**)((byte*)t + 24));
+		std.co._Nodeptr* result = GetTreeNodeParent(*(std.co._Nodeptr*)((byte*)t + 24));
 		return result;
 	}
 
@@ -1613,7 +1621,7 @@ internal partial class Module1
 
 	internal static unsafe std.co._Node* GetConstIteratorNode(std.TreeContainer.const_iterator* t)
 	{
-		std.co._Node* result = *(std.co._Node**)((byte*)t + 4);
+		std.co._Node* result = *(std.co._Nodeptr*)((byte*)t + 4);
 		return result;
 	}
 
@@ -1637,17 +1645,17 @@ internal partial class Module1
 	internal static unsafe void InitTreeContainer(std.TreeContainer* t)
 	{
 		*(int*)((byte*)t + 24) = (int)sz(t);
-		*GetTreeNodeIsNil(*(std.co._Node**)((byte*)t + 24)) = 1;
-		*GetTreeRootLink(t) = *(std.co._Node**)((byte*)t + 24);
-		*GetTreeHeadLink(t) = *(std.co._Node**)((byte*)t + 24);
-		*GetTreeRightmostLink(t) = *(std.co._Node**)((byte*)t + 24);
+		*GetTreeNodeIsNil(*(std.co._Nodeptr*)((byte*)t + 24)) = 1;
+		*GetTreeRootLink(t) = *(std.co._Nodeptr*)((byte*)t + 24);
+		*GetTreeHeadLink(t) = *(std.co._Nodeptr*)((byte*)t + 24);
+		*GetTreeRightmostLink(t) = *(std.co._Nodeptr*)((byte*)t + 24);
 		*(int*)((byte*)t + 28) = 0;
 	}
 
 	internal static unsafe std.co._Node* LowerBoundTreeNode(std.TreeContainer* t, int* _Keyval)
 	{
 		std.co._Node* ptr = *GetTreeRootLink(t);
-		std.co._Node* ptr2 = *(std.co._Node**)((byte*)t + 24);
+		std.co._Node* ptr2 = *(std.co._Nodeptr*)((byte*)t + 24);
 		// This finds the first node whose key is not less than _Keyval. When every key is smaller,
 		// the result is the head, which is end.
 		while (*GetTreeNodeIsNil(ptr) == 0)
@@ -1671,7 +1679,7 @@ internal partial class Module1
 		return t;
 	}
 
-	internal static unsafe void DestroyNodePointer(std.db* t, std.co._Node** _Ptr)
+	internal static unsafe void DestroyNodePointer(std.db* t, std.co._Nodeptr* _Ptr)
 	{
 		DestroyNodePointerValue(_Ptr);
 	}
@@ -1679,7 +1687,7 @@ internal partial class Module1
 	internal static unsafe std.TreeContainer.const_iterator* InitTreeConstIterator(std.TreeContainer.const_iterator* t, std.co._Node* _Pnode, std.TreeContainer* _Plist)
 	{
 		InitTreeIteratorBase((std.dc*)t);
-		*(std.co._Node**)((byte*)t + 4) = _Pnode;
+		*(std.co._Nodeptr*)((byte*)t + 4) = _Pnode;
 		// A null container is reported, but the node pointer has already been stored.
 		if (_Plist == null)
 		{
@@ -1699,7 +1707,7 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		std.TreeValue* result = GetTreeNodeValue(*(std.co._Node**)((byte*)t + 4));
+		std.TreeValue* result = GetTreeNodeValue(*(std.co._Nodeptr*)((byte*)t + 4));
 		return result;
 	}
 
@@ -1717,13 +1725,13 @@ internal partial class Module1
 			_invalid_parameter_noinfo();
 		}
 		// Advancing from end is rejected.
-		if (*GetTreeNodeIsNil(*(std.co._Node**)((byte*)t + 4)) != 0)
+		if (*GetTreeNodeIsNil(*(std.co._Nodeptr*)((byte*)t + 4)) != 0)
 		{
 			_invalid_parameter_noinfo();
 		}
-		else if (*GetTreeNodeIsNil(*GetTreeNodeRight(*(std.co._Node**)((byte*)t + 4))) == 0)
+		else if (*GetTreeNodeIsNil(*GetTreeNodeRight(*(std.co._Nodeptr*)((byte*)t + 4))) == 0)
 		{
-			*(std.co._Node**)((byte*)t + 4) = FindTreeMaxNode(*GetTreeNodeRight(*(std.co._Node**)((byte*)t + 4)));
+			*(std.co._Nodeptr*)((byte*)t + 4) = FindTreeMaxNode(*GetTreeNodeRight(*(std.co._Nodeptr*)((byte*)t + 4)));
 		}
 		else
 		{
@@ -1733,14 +1741,14 @@ internal partial class Module1
 			// passes the last element.
 			while (true)
 			{
-				ptr = *GetTreeNodeParent(*(std.co._Node**)((byte*)t + 4));
-				if (*GetTreeNodeIsNil(ptr) != 0 || *(std.co._Node**)((byte*)t + 4) != *GetTreeNodeRight(ptr))
+				ptr = *GetTreeNodeParent(*(std.co._Nodeptr*)((byte*)t + 4));
+				if (*GetTreeNodeIsNil(ptr) != 0 || *(std.co._Nodeptr*)((byte*)t + 4) != (std.co._Node*)*GetTreeNodeRight(ptr))
 				{
 					break;
 				}
-				*(std.co._Node**)((byte*)t + 4) = ptr;
+				*(std.co._Nodeptr*)((byte*)t + 4) = ptr;
 			}
-			*(std.co._Node**)((byte*)t + 4) = ptr;
+			*(std.co._Nodeptr*)((byte*)t + 4) = ptr;
 		}
 	}
 
@@ -1759,10 +1767,10 @@ internal partial class Module1
 	internal static unsafe void ClearTreeContainer(std.TreeContainer* t)
 	{
 		EraseTreeSubtree(t, *GetTreeRootLink(t));
-		*GetTreeRootLink(t) = *(std.co._Node**)((byte*)t + 24);
+		*GetTreeRootLink(t) = *(std.co._Nodeptr*)((byte*)t + 24);
 		*(int*)((byte*)t + 28) = 0;
-		*GetTreeHeadLink(t) = *(std.co._Node**)((byte*)t + 24);
-		*GetTreeRightmostLink(t) = *(std.co._Node**)((byte*)t + 24);
+		*GetTreeHeadLink(t) = *(std.co._Nodeptr*)((byte*)t + 24);
+		*GetTreeRightmostLink(t) = *(std.co._Nodeptr*)((byte*)t + 24);
 	}
 
 	internal static unsafe uint GetTreeMaxCount(std.NativeStructBeta* t)
@@ -1797,17 +1805,17 @@ internal partial class Module1
 		}
 		// Stepping back from end moves to the rightmost node, using the head's right link. On an
 		// empty tree this is still the head, and that case is rejected.
-		if (*GetTreeNodeIsNil(*(std.co._Node**)((byte*)t + 4)) != 0)
+		if (*GetTreeNodeIsNil(*(std.co._Nodeptr*)((byte*)t + 4)) != 0)
 		{
-			*(std.co._Node**)((byte*)t + 4) = *GetTreeNodeRight(*(std.co._Node**)((byte*)t + 4));
-			if (*GetTreeNodeIsNil(*(std.co._Node**)((byte*)t + 4)) != 0)
+			*(std.co._Nodeptr*)((byte*)t + 4) = *GetTreeNodeRight(*(std.co._Nodeptr*)((byte*)t + 4));
+			if (*GetTreeNodeIsNil(*(std.co._Nodeptr*)((byte*)t + 4)) != 0)
 			{
 				_invalid_parameter_noinfo();
 			}
 		}
-		else if (*GetTreeNodeIsNil(*GetTreeNodeLeft(*(std.co._Node**)((byte*)t + 4))) == 0)
+		else if (*GetTreeNodeIsNil(*GetTreeNodeLeft(*(std.co._Nodeptr*)((byte*)t + 4))) == 0)
 		{
-			*(std.co._Node**)((byte*)t + 4) = FindTreeMinNode(*GetTreeNodeLeft(*(std.co._Node**)((byte*)t + 4)));
+			*(std.co._Nodeptr*)((byte*)t + 4) = FindTreeMinNode(*GetTreeNodeLeft(*(std.co._Nodeptr*)((byte*)t + 4)));
 		}
 		else
 		{
@@ -1815,22 +1823,22 @@ internal partial class Module1
 			// With no left subtree, the walk climbs while the node is its parent's left child.
 			while (true)
 			{
-				ptr = *GetTreeNodeParent(*(std.co._Node**)((byte*)t + 4));
-				if (*GetTreeNodeIsNil(ptr) != 0 || *(std.co._Node**)((byte*)t + 4) != *GetTreeNodeLeft(ptr))
+				ptr = *GetTreeNodeParent(*(std.co._Nodeptr*)((byte*)t + 4));
+				if (*GetTreeNodeIsNil(ptr) != 0 || *(std.co._Nodeptr*)((byte*)t + 4) != (std.co._Node*)*GetTreeNodeLeft(ptr))
 				{
 					break;
 				}
-				*(std.co._Node**)((byte*)t + 4) = ptr;
+				*(std.co._Nodeptr*)((byte*)t + 4) = ptr;
 			}
 			// Reaching the head here means the iterator was already at the first element, which is
 			// rejected.
-			if (*GetTreeNodeIsNil(*(std.co._Node**)((byte*)t + 4)) != 0)
+			if (*GetTreeNodeIsNil(*(std.co._Nodeptr*)((byte*)t + 4)) != 0)
 			{
 				_invalid_parameter_noinfo();
 			}
 			else
 			{
-				*(std.co._Node**)((byte*)t + 4) = ptr;
+				*(std.co._Nodeptr*)((byte*)t + 4) = ptr;
 			}
 		}
 	}
@@ -1851,7 +1859,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ConstructNodePointer(std.db* t, std.co._Node** _Ptr, std.co._Node** _Val)
+	internal static unsafe void ConstructNodePointer(std.db* t, std.co._Nodeptr* _Ptr, std.co._Nodeptr* _Val)
 	{
 		AssignNodePointer(_Ptr, _Val);
 	}
@@ -1883,7 +1891,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void DestroyNodePointerValue(std.co._Node** _Ptr)
+	internal static unsafe void DestroyNodePointerValue(std.co._Nodeptr* _Ptr)
 	{
 	}
 
@@ -1897,11 +1905,11 @@ internal partial class Module1
 		return t;
 	}
 
-	internal static unsafe void AssignNodePointer(std.co._Node** _Ptr, std.co._Node** _Val)
+	internal static unsafe void AssignNodePointer(std.co._Nodeptr* _Ptr, std.co._Nodeptr* _Val)
 	{
-		std.co._Node** ptr;
+		std.co._Nodeptr* ptr;
 		void* where = (void*)_Ptr;
-		ptr = (std.co._Node**)@new(4u, where);
+		ptr = (std.co._Nodeptr*)@new(4u, where);
 		if (ptr != null)
 		{
 			*(int*)ptr = *(int*)_Val;
@@ -1934,7 +1942,7 @@ internal partial class Module1
 
 	internal static unsafe std.SetContainer.iterator* EndSetIterator(std.SetContainer* t, std.SetContainer.iterator* __unnamed001)
 	{
-		MakeSetIterator(__unnamed001, *(std.eo._Node**)((byte*)t + 24), t);
+		MakeSetIterator(__unnamed001, *(std.eo._Nodeptr*)((byte*)t + 24), t);
 		std.SetContainer.iterator* result = __unnamed001;
 		return result;
 	}
@@ -1944,10 +1952,10 @@ internal partial class Module1
 		// Same layout as the tree: head at offset 24, count at offset 28, and node fields at 0, 4,
 		// 8, 12, 20 and 21.
 		ClearSetSubtree(t, *GetSetHeadRightLink(t));
-		*GetSetHeadRightLink(t) = *(std.eo._Node**)((byte*)t + 24);
+		*GetSetHeadRightLink(t) = *(std.eo._Nodeptr*)((byte*)t + 24);
 		*(int*)((byte*)t + 28) = 0;
-		*GetSetHeadLink(t) = *(std.eo._Node**)((byte*)t + 24);
-		*GetSetRightmostLink(t) = *(std.eo._Node**)((byte*)t + 24);
+		*GetSetHeadLink(t) = *(std.eo._Nodeptr*)((byte*)t + 24);
+		*GetSetRightmostLink(t) = *(std.eo._Nodeptr*)((byte*)t + 24);
 	}
 
 	internal static unsafe std.eh* GetSetIteratorValue(std.SetContainer.iterator* t)
@@ -2021,21 +2029,21 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.eo._Node** GetSetNodeLeft(std.eo._Node* _Pnode)
+	internal static unsafe std.eo._Nodeptr* GetSetNodeLeft(std.eo._Node* _Pnode)
 	{
-		std.eo._Node** result = (std.eo._Node**)_Pnode;
+		std.eo._Nodeptr* result = (std.eo._Nodeptr*)_Pnode;
 		return result;
 	}
 
-	internal static unsafe std.eo._Node** GetSetNodeParent(std.eo._Node* _Pnode)
+	internal static unsafe std.eo._Nodeptr* GetSetNodeParent(std.eo._Node* _Pnode)
 	{
-		std.eo._Node** result = (std.eo._Node**)((byte*)_Pnode + 4);
+		std.eo._Nodeptr* result = (std.eo._Nodeptr*)((byte*)_Pnode + 4);
 		return result;
 	}
 
-	internal static unsafe std.eo._Node** GetSetNodeRight(std.eo._Node* _Pnode)
+	internal static unsafe std.eo._Nodeptr* GetSetNodeRight(std.eo._Node* _Pnode)
 	{
-		std.eo._Node** result = (std.eo._Node**)((byte*)_Pnode + 8);
+		std.eo._Nodeptr* result = (std.eo._Nodeptr*)((byte*)_Pnode + 8);
 		return result;
 	}
 
@@ -2061,9 +2069,9 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.eo._Node** GetSetHeadLink(std.SetContainer* t)
+	internal static unsafe std.eo._Nodeptr* GetSetHeadLink(std.SetContainer* t)
 	{
-		std.eo._Node** result = GetSetNodeLeft(*(std.eo._Node**)((byte*)t + 24));
+		std.eo._Nodeptr* result = GetSetNodeLeft(*(std.eo._Nodeptr*)((byte*)t + 24));
 		return result;
 	}
 
@@ -2112,15 +2120,15 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.eo._Node** GetSetRightmostLink(std.SetContainer* t)
+	internal static unsafe std.eo._Nodeptr* GetSetRightmostLink(std.SetContainer* t)
 	{
-		std.eo._Node** result = GetSetNodeRight(*(std.eo._Node**)((byte*)t + 24));
+		std.eo._Nodeptr* result = GetSetNodeRight(*(std.eo._Nodeptr*)((byte*)t + 24));
 		return result;
 	}
 
-	internal static unsafe std.eo._Node** GetSetHeadRightLink(std.SetContainer* t)
+	internal static unsafe std.eo._Nodeptr* GetSetHeadRightLink(std.SetContainer* t)
 	{
-		std.eo._Node** result = GetSetNodeParent(*(std.eo._Node**)((byte*)t + 24));
+		std.eo._Nodeptr* result = GetSetNodeParent(*(std.eo._Nodeptr*)((byte*)t + 24));
 		return result;
 	}
 
@@ -2228,7 +2236,7 @@ internal partial class Module1
 
 	internal static unsafe std.eo._Node* GetSetConstIteratorNode(std.SetContainer.const_iterator* t)
 	{
-		std.eo._Node* result = *(std.eo._Node**)((byte*)t + 4);
+		std.eo._Node* result = *(std.eo._Nodeptr*)((byte*)t + 4);
 		return result;
 	}
 
@@ -2346,17 +2354,17 @@ internal partial class Module1
 	internal static unsafe void InitSetContainer(std.SetContainer* t)
 	{
 		*(int*)((byte*)t + 24) = (int)xo(t);
-		*GetSetNodeIsNil(*(std.eo._Node**)((byte*)t + 24)) = 1;
-		*GetSetHeadRightLink(t) = *(std.eo._Node**)((byte*)t + 24);
-		*GetSetHeadLink(t) = *(std.eo._Node**)((byte*)t + 24);
-		*GetSetRightmostLink(t) = *(std.eo._Node**)((byte*)t + 24);
+		*GetSetNodeIsNil(*(std.eo._Nodeptr*)((byte*)t + 24)) = 1;
+		*GetSetHeadRightLink(t) = *(std.eo._Nodeptr*)((byte*)t + 24);
+		*GetSetHeadLink(t) = *(std.eo._Nodeptr*)((byte*)t + 24);
+		*GetSetRightmostLink(t) = *(std.eo._Nodeptr*)((byte*)t + 24);
 		*(int*)((byte*)t + 28) = 0;
 	}
 
 	internal static unsafe std.eo._Node* LowerBoundSetNode(std.SetContainer* t, int* _Keyval)
 	{
 		std.eo._Node* ptr = *GetSetHeadRightLink(t);
-		std.eo._Node* ptr2 = *(std.eo._Node**)((byte*)t + 24);
+		std.eo._Node* ptr2 = *(std.eo._Nodeptr*)((byte*)t + 24);
 		while (*GetSetNodeIsNil(ptr) == 0)
 		{
 			if (CompareKeysLess((std.ch*)((byte*)t + 8), GetSetNodeKeyPtr(ptr), _Keyval))
@@ -2377,7 +2385,7 @@ internal partial class Module1
 		return t;
 	}
 
-	internal static unsafe void DestroySetNodePointer(std.fb* t, std.eo._Node** _Ptr)
+	internal static unsafe void DestroySetNodePointer(std.fb* t, std.eo._Nodeptr* _Ptr)
 	{
 		DestroySetNodePointerValue(_Ptr);
 	}
@@ -2396,7 +2404,7 @@ internal partial class Module1
 	internal static unsafe std.SetContainer.const_iterator* InitSetConstIterator(std.SetContainer.const_iterator* t, std.eo._Node* _Pnode, std.SetContainer* _Plist)
 	{
 		InitSetIteratorBase((std.fc*)t);
-		*(std.eo._Node**)((byte*)t + 4) = _Pnode;
+		*(std.eo._Nodeptr*)((byte*)t + 4) = _Pnode;
 		if (_Plist == null)
 		{
 			_invalid_parameter_noinfo();
@@ -2415,7 +2423,7 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		std.eh* result = GetSetNodeValueRef(*(std.eo._Node**)((byte*)t + 4));
+		std.eh* result = GetSetNodeValueRef(*(std.eo._Nodeptr*)((byte*)t + 4));
 		return result;
 	}
 
@@ -2432,27 +2440,27 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		if (*GetSetNodeIsNil(*(std.eo._Node**)((byte*)t + 4)) != 0)
+		if (*GetSetNodeIsNil(*(std.eo._Nodeptr*)((byte*)t + 4)) != 0)
 		{
 			_invalid_parameter_noinfo();
 		}
-		else if (*GetSetNodeIsNil(*GetSetNodeRight(*(std.eo._Node**)((byte*)t + 4))) == 0)
+		else if (*GetSetNodeIsNil(*GetSetNodeRight(*(std.eo._Nodeptr*)((byte*)t + 4))) == 0)
 		{
-			*(std.eo._Node**)((byte*)t + 4) = FindSetMaxNode(*GetSetNodeRight(*(std.eo._Node**)((byte*)t + 4)));
+			*(std.eo._Nodeptr*)((byte*)t + 4) = FindSetMaxNode(*GetSetNodeRight(*(std.eo._Nodeptr*)((byte*)t + 4)));
 		}
 		else
 		{
 			std.eo._Node* ptr;
 			while (true)
 			{
-				ptr = *GetSetNodeParent(*(std.eo._Node**)((byte*)t + 4));
-				if (*GetSetNodeIsNil(ptr) != 0 || *(std.eo._Node**)((byte*)t + 4) != *GetSetNodeRight(ptr))
+				ptr = *GetSetNodeParent(*(std.eo._Nodeptr*)((byte*)t + 4));
+				if (*GetSetNodeIsNil(ptr) != 0 || *(std.eo._Nodeptr*)((byte*)t + 4) != (std.eo._Node*)*GetSetNodeRight(ptr))
 				{
 					break;
 				}
-				*(std.eo._Node**)((byte*)t + 4) = ptr;
+				*(std.eo._Nodeptr*)((byte*)t + 4) = ptr;
 			}
-			*(std.eo._Node**)((byte*)t + 4) = ptr;
+			*(std.eo._Nodeptr*)((byte*)t + 4) = ptr;
 		}
 	}
 
@@ -2576,37 +2584,37 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		if (*GetSetNodeIsNil(*(std.eo._Node**)((byte*)t + 4)) != 0)
+		if (*GetSetNodeIsNil(*(std.eo._Nodeptr*)((byte*)t + 4)) != 0)
 		{
-			*(std.eo._Node**)((byte*)t + 4) = *GetSetNodeRight(*(std.eo._Node**)((byte*)t + 4));
-			if (*GetSetNodeIsNil(*(std.eo._Node**)((byte*)t + 4)) != 0)
+			*(std.eo._Nodeptr*)((byte*)t + 4) = *GetSetNodeRight(*(std.eo._Nodeptr*)((byte*)t + 4));
+			if (*GetSetNodeIsNil(*(std.eo._Nodeptr*)((byte*)t + 4)) != 0)
 			{
 				_invalid_parameter_noinfo();
 			}
 		}
-		else if (*GetSetNodeIsNil(*GetSetNodeLeft(*(std.eo._Node**)((byte*)t + 4))) == 0)
+		else if (*GetSetNodeIsNil(*GetSetNodeLeft(*(std.eo._Nodeptr*)((byte*)t + 4))) == 0)
 		{
-			*(std.eo._Node**)((byte*)t + 4) = FindSetMinNode(*GetSetNodeLeft(*(std.eo._Node**)((byte*)t + 4)));
+			*(std.eo._Nodeptr*)((byte*)t + 4) = FindSetMinNode(*GetSetNodeLeft(*(std.eo._Nodeptr*)((byte*)t + 4)));
 		}
 		else
 		{
 			std.eo._Node* ptr;
 			while (true)
 			{
-				ptr = *GetSetNodeParent(*(std.eo._Node**)((byte*)t + 4));
-				if (*GetSetNodeIsNil(ptr) != 0 || *(std.eo._Node**)((byte*)t + 4) != *GetSetNodeLeft(ptr))
+				ptr = *GetSetNodeParent(*(std.eo._Nodeptr*)((byte*)t + 4));
+				if (*GetSetNodeIsNil(ptr) != 0 || *(std.eo._Nodeptr*)((byte*)t + 4) != (std.eo._Node*)*GetSetNodeLeft(ptr))
 				{
 					break;
 				}
-				*(std.eo._Node**)((byte*)t + 4) = ptr;
+				*(std.eo._Nodeptr*)((byte*)t + 4) = ptr;
 			}
-			if (*GetSetNodeIsNil(*(std.eo._Node**)((byte*)t + 4)) != 0)
+			if (*GetSetNodeIsNil(*(std.eo._Nodeptr*)((byte*)t + 4)) != 0)
 			{
 				_invalid_parameter_noinfo();
 			}
 			else
 			{
-				*(std.eo._Node**)((byte*)t + 4) = ptr;
+				*(std.eo._Nodeptr*)((byte*)t + 4) = ptr;
 			}
 		}
 	}
@@ -2618,7 +2626,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void ConstructSetNodePointer(std.fb* t, std.eo._Node** _Ptr, std.eo._Node** _Val)
+	internal static unsafe void ConstructSetNodePointer(std.fb* t, std.eo._Nodeptr* _Ptr, std.eo._Nodeptr* _Val)
 	{
 		AssignSetNodePointer(_Ptr, _Val);
 	}
@@ -2657,7 +2665,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void DestroySetNodePointerValue(std.eo._Node** _Ptr)
+	internal static unsafe void DestroySetNodePointerValue(std.eo._Nodeptr* _Ptr)
 	{
 	}
 
@@ -2682,11 +2690,11 @@ internal partial class Module1
 		return t;
 	}
 
-	internal static unsafe void AssignSetNodePointer(std.eo._Node** _Ptr, std.eo._Node** _Val)
+	internal static unsafe void AssignSetNodePointer(std.eo._Nodeptr* _Ptr, std.eo._Nodeptr* _Val)
 	{
-		std.eo._Node** ptr;
+		std.eo._Nodeptr* ptr;
 		void* where = (void*)_Ptr;
-		ptr = (std.eo._Node**)@new(4u, where);
+		ptr = (std.eo._Nodeptr*)@new(4u, where);
 		if (ptr != null)
 		{
 			*(int*)ptr = *(int*)_Val;
@@ -2818,7 +2826,7 @@ internal partial class Module1
 
 	internal static unsafe int* GetVectorIteratorPointer(std.VectorIterator* t)
 	{
-		int* result = *(int**)((byte*)t + 4);
+		int* result = (int*)(*(int*)((byte*)t + 4));
 		return result;
 	}
 
@@ -3404,8 +3412,7 @@ internal partial class Module1
 		int CameraStatus = 0;
 		if (hCam == 0)
 		{
-			// A zero handle returns 125 here and not 1.
-			result = 125;
+			result = 1;
 		}
 		else
 		{
@@ -4240,8 +4247,7 @@ internal partial class Module1
 		}
 		else if (pu32Timeout == null)
 		{
-			// A null timeout pointer returns 1 here and not 125.
-			result = 1;
+			result = 125;
 		}
 		else
 		{

@@ -1,0 +1,358 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using b;
+using std;
+
+internal partial class Module1
+{
+	// Per-process start-up done.
+	[FixedAddressValueType]
+	internal static bool ht;
+
+	// Native start-up done.
+	[FixedAddressValueType]
+	internal static bool ig;
+
+	// Native start-up done by this module's start.
+	[FixedAddressValueType]
+	internal static bool hv;
+
+	// Module started.
+	[FixedAddressValueType]
+	internal static bool hu;
+
+	// Number of domains holding the module.
+	[FixedAddressValueType]
+	internal static int hw;
+
+	// Head of the facet list.
+	[FixedAddressValueType]
+	internal static unsafe std._Fac_node* ke;
+
+	// Process exit list: begin and end are stored encoded, lq is its size in 4-byte slots.
+	[FixedAddressValueType]
+	internal static unsafe void** lr;
+
+	[FixedAddressValueType]
+	internal static unsafe void** ls;
+
+	[FixedAddressValueType]
+	internal static uint lq;
+
+	[FixedAddressValueType]
+	internal static uint __native_dllmain_reason = uint.MaxValue;
+
+	[FixedAddressValueType]
+	internal static uint __native_vcclrit_reason = uint.MaxValue;
+
+	[FixedAddressValueType]
+	internal static __enative_startup_state __native_startup_state;
+
+	static unsafe Module1()
+	{
+		b.LanguageSupport languageSupport;
+		AllocNativeHandle(&languageSupport);
+		try
+		{
+			InitializeNativeModule(&languageSupport);
+		}
+		finally
+		{
+			FreeNativeHandle(&languageSupport);
+		}
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool ng()
+	{
+		// The module has per-process start-up work: its process exit list.
+		return true;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool nh()
+	{
+		// The module has native start-up work: its native start-up state.
+		return true;
+	}
+
+	internal static unsafe void ny(b.LanguageSupport* t)
+	{
+		initialized = AppDomain.CurrentDomain.IsDefaultAppDomain();
+		SetHandleTarget((HandleSlot*)t, "The C++ module failed to load during vtable initialization.\n");
+		initState = b.Progress.State.Started;
+		initState = b.Progress.State.Completed;
+		if (ShouldRunNativeInit())
+		{
+			OnAppDomainInitFailed(t);
+		}
+		if (nh() && !ig)
+		{
+			SetHandleTarget((HandleSlot*)t, "The C++ module failed to load during native initialization.\n");
+			startupState = b.Progress.State.Started;
+			__native_startup_state = __enative_startup_state.__initializing;
+			__native_startup_state = __enative_startup_state.__initialized;
+			ig = true;
+			hv = true;
+			startupState = b.Progress.State.Completed;
+		}
+		if (ng() && !ht)
+		{
+			SetHandleTarget((HandleSlot*)t, "The C++ module failed to load during process initialization.\n");
+			shutdownState = b.Progress.State.Started;
+			_initatexit_m();
+			ht = true;
+			shutdownState = b.Progress.State.Completed;
+		}
+		SetHandleTarget((HandleSlot*)t, "The C++ module failed to load during appdomain initialization.\n");
+		unloadState = b.Progress.State.Started;
+		_initatexit_app_domain();
+		unloadState = b.Progress.State.Completed;
+		callbackDepth = 1;
+		OnUnloadRegistrationFailed(t);
+		hu = true;
+	}
+
+	internal static unsafe void nk()
+	{
+		// Mono runs the module in the default domain, so the callback is called here directly.
+		ReturnZeroCallback(null);
+	}
+
+	internal static unsafe void ob()
+	{
+		if (ht || hv)
+		{
+			ShutdownNative(null);
+		}
+	}
+
+	internal static unsafe int _atexit_m_appdomain(delegate*<void> pf)
+	{
+		bool locked = TryLockHandle();
+		try
+		{
+			if (__exit_list_size_app_domain == 0u)
+			{
+				return -1;
+			}
+			void** begin = (void**)_decode_pointer(__onexitbegin_app_domain);
+			void** end = (void**)_decode_pointer(__onexitend_app_domain);
+			// A full list, its entries filling all of its 4-byte slots, is doubled.
+			if ((uint)((byte*)end - (byte*)begin) >= __exit_list_size_app_domain * 4u)
+			{
+				void** grown = (void**)Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr(__exit_list_size_app_domain * 8u)).ToPointer();
+				end = grown + (end - begin);
+				begin = grown;
+				__exit_list_size_app_domain *= 2u;
+				__onexitbegin_app_domain = (void**)_encode_pointer(begin);
+			}
+			*end = _encode_pointer((void*)pf);
+			__onexitend_app_domain = (void**)_encode_pointer(end + 1);
+			return 0;
+		}
+		finally
+		{
+			if (locked)
+			{
+				TryUnlockHandle();
+			}
+		}
+	}
+
+	internal static unsafe void _app_exit_callback()
+	{
+		RunExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain, ref __exit_list_size_app_domain);
+	}
+
+	internal static unsafe void _exit_callback()
+	{
+		RunExitList(ref lr, ref ls, ref lq);
+	}
+
+	private static unsafe void RunExitList(ref void** begin, ref void** end, ref uint size)
+	{
+		if (size == 0u)
+		{
+			return;
+		}
+		void** first = (void**)_decode_pointer(begin);
+		void** last = (void**)_decode_pointer(end);
+		// Last registered runs first.
+		while (last > first)
+		{
+			last--;
+			((delegate*<void>)_decode_pointer(*last))();
+		}
+		Marshal.FreeHGlobal(new IntPtr(first));
+		begin = null;
+		end = null;
+		size = 0u;
+		// Gives back the reference that the list's start took on the lock handle.
+		DecrementLockCount();
+	}
+
+	internal static unsafe void po(object value)
+	{
+		localHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+	}
+
+	internal static unsafe object pp()
+	{
+		if (localHandle == null)
+		{
+			return null;
+		}
+		return GCHandle.FromIntPtr(new IntPtr(localHandle)).Target;
+	}
+
+	internal static unsafe void pq()
+	{
+		if (localHandle != null)
+		{
+			GCHandle.FromIntPtr(new IntPtr(localHandle)).Free();
+			localHandle = null;
+		}
+	}
+
+	internal static unsafe void ph(std._Fac_node* t)
+	{
+		// The facet comes back from ReleaseFacet only when its last reference is gone.
+		std.locale.facet* facet = ReleaseFacet((std.locale.facet*)(*(int*)((byte*)t + 4)));
+		if (facet != null)
+		{
+			delete((void*)facet);
+		}
+	}
+
+	internal static unsafe std._Container_base_aux* qh(std._Iterator_base_aux* t)
+	{
+		// The iterator holds its container's aux object, which holds the container.
+		if (*(int*)t == 0)
+		{
+			return null;
+		}
+		return GetContainerAux((std._Aux_cont*)(*(int*)t));
+	}
+
+	internal static unsafe std.co._Node* sz(std.TreeContainer* t)
+	{
+		std.co._Node* ptr = AllocateTreeNode((std.cz*)((byte*)t + 12), 1u);
+		std.co._Nodeptr link = default;
+		ConstructNodePointer((std.db*)((byte*)t + 16), GetTreeNodeLeft(ptr), &link);
+		ConstructNodePointer((std.db*)((byte*)t + 16), GetTreeNodeParent(ptr), &link);
+		ConstructNodePointer((std.db*)((byte*)t + 16), GetTreeNodeRight(ptr), &link);
+		// 1 is black.
+		*GetTreeNodeColor(ptr) = 1;
+		*GetTreeNodeIsNil(ptr) = 0;
+		return ptr;
+	}
+
+	internal static unsafe std.eo._Node* xo(std.SetContainer* t)
+	{
+		std.eo._Node* ptr = AllocateSetNode((std.ey*)((byte*)t + 12), 1u);
+		std.eo._Nodeptr link = default;
+		ConstructSetNodePointer((std.fb*)((byte*)t + 16), GetSetNodeLeft(ptr), &link);
+		ConstructSetNodePointer((std.fb*)((byte*)t + 16), GetSetNodeParent(ptr), &link);
+		ConstructSetNodePointer((std.fb*)((byte*)t + 16), GetSetNodeRight(ptr), &link);
+		*GetSetNodeColor(ptr) = 1;
+		*GetSetNodeIsNil(ptr) = 0;
+		return ptr;
+	}
+
+	internal static unsafe std.co._Node* ub(uint _Count, int __unnamed001)
+	{
+		return _Count == 0u ? null : (std.co._Node*)@new(_Count * 24u);
+	}
+
+	internal static unsafe std.eo._Node* zj(uint _Count, int __unnamed001)
+	{
+		return _Count == 0u ? null : (std.eo._Node*)@new(_Count * 24u);
+	}
+
+	internal static unsafe std._Aux_cont* uf(uint _Count, int __unnamed001)
+	{
+		return _Count == 0u ? null : (std._Aux_cont*)@new(_Count * 4u);
+	}
+
+	internal static unsafe int* zc(uint _Count, int __unnamed001)
+	{
+		return _Count == 0u ? null : (int*)@new(_Count * 4u);
+	}
+
+	internal static unsafe void rb(std.TreeContainer* t)
+	{
+		ClearTreeContainer(t);
+		DeallocateTreeNode((std.cz*)((byte*)t + 12), (std.co._Node*)(*(int*)((byte*)t + 24)), 1u);
+		*(int*)((byte*)t + 24) = 0;
+		DestroyTreeOuter((std.cm*)t);
+	}
+
+	internal static unsafe void vc(std.SetContainer* t)
+	{
+		ClearSetContainer(t);
+		DeallocateSetNode((std.ey*)((byte*)t + 12), (std.eo._Node*)(*(int*)((byte*)t + 24)), 1u);
+		*(int*)((byte*)t + 24) = 0;
+		DestroySetMap((std.ei*)t);
+	}
+
+	internal static unsafe void sj(std.cy* t)
+	{
+		DeallocateAuxCont((std.da*)((byte*)t + 4), (std._Aux_cont*)(*(int*)t), 1u);
+	}
+
+	internal static unsafe void wo(std.ex* t)
+	{
+		DeallocateAuxCont((std.da*)((byte*)t + 4), (std._Aux_cont*)(*(int*)t), 1u);
+	}
+
+	internal static unsafe void xj(std.fa* t)
+	{
+		ClearVector((std.VectorContainer*)t);
+		DeallocateAuxCont((std.da*)((byte*)t + 4), (std._Aux_cont*)(*(int*)t), 1u);
+	}
+
+	internal static unsafe void uj(MemoryManager* t)
+	{
+		// The vector at offset 32 is destroyed before the buffer map at offset 0.
+		DestroyVectorOuter((std.em*)((byte*)t + 32));
+		DestroySetOuter((std.ee*)t);
+	}
+
+	internal static void ya()
+	{
+		// A native length_error reaches managed code as an SEHException.
+		throw new SEHException("vector<T> too long");
+	}
+
+	internal static unsafe void za(int* _First, uint _Count, int* _Val, std.NativeStructGamma* _Al)
+	{
+		FillRangeScalar(_First, _Count, _Val, _Al, GetPtrCategory(&_First, &_First), default(std._Range_checked_iterator_tag));
+	}
+
+	internal static unsafe void aaa(int* _First, uint _Count, int* _Val)
+	{
+		FillCount(_First, _Count, _Val, default(std._Range_checked_iterator_tag));
+	}
+
+	internal static unsafe void zd(int* _First, int* _Last, std.NativeStructGamma* _Al)
+	{
+		DestroyVectorRange(_First, _Last, _Al, GetPtrCategory(&_First, &_Last));
+	}
+
+	internal static unsafe int* zo(std.VectorIterator _First, std.VectorIterator _Last, int* _Dest, std.NativeStructGamma* _Al)
+	{
+		return UninitCopyScalar(GetIteratorBase(&_First), GetIteratorBase(&_Last), _Dest, _Al, GetIteratorCategory(&_First, &_Dest), default(std._Range_checked_iterator_tag));
+	}
+
+	internal static unsafe int* zr(int* _First, int* _Last, int* _Dest, std.NativeStructGamma* _Al)
+	{
+		return MoveRangeUndefined(UncheckedBase(&_First), UncheckedBase(&_Last), _Dest, _Al, GetMoveCategory(&_Dest), default(std._Range_checked_iterator_tag));
+	}
+
+	internal static unsafe int* aag(int* _First, int* _Last, int* _Dest, std.NativeStructGamma* _Al)
+	{
+		return UninitCopyScalar(_First, _Last, _Dest, _Al, GetPtrCategory(&_First, &_Dest), default(std._Range_checked_iterator_tag));
+	}
+}
