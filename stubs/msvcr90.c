@@ -7,6 +7,7 @@
  */
 #include <errno.h>
 #include <pthread.h>
+#include <signal.h>
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -186,9 +187,11 @@ void THISCALL DestroyString(void *self)
     memset(self, 0, 28);
 }
 
+/* Ends the process at once, as the real runtime does, past any handler the host installed. */
 void _invalid_parameter_noinfo(void)
 {
     fputs("Invalid parameter passed to a C runtime function.\n", stderr);
+    signal(SIGABRT, SIG_DFL);
     abort();
 }
 
