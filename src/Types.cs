@@ -111,8 +111,10 @@ internal struct _SENSORSCALERINFO
 {
 }
 
+// Passed by value, so it needs its bytes as fields: Mono passes an empty struct as nothing.
 [StructLayout(LayoutKind.Sequential, Size = 6)]
 [NativeCppClass]
 internal struct _UEYE_ETH_ADDR_MAC
 {
+	internal unsafe fixed byte Octet[6];
 }
