@@ -74,7 +74,7 @@ internal partial class Module1
 	public static void ThrowNestedModuleLoadException(System.Exception p0, System.Exception p1)
 	{
 		// p0 is the load failure, p1 the failure of the cleanup after it.
-		throw new b.ModuleLoadException("The C++ module failed to load and its cleanup failed.\n", p1) { NestedException = p0 };
+		throw new b.ModuleLoadException("The C++ module failed to load and its cleanup failed.\n", p0) { NestedException = p1 };
 	}
 
 	public static void RegisterModuleUninitializer(System.EventHandler p0)

@@ -26,8 +26,8 @@ namespace b
 	}
 
 	/// <summary>
-	/// Raised when the module fails to start. A failure while cleaning up after that keeps the
-	/// first exception in NestedException.
+	/// Raised when the module fails to start. A failure while cleaning up after that is kept in
+	/// NestedException.
 	/// </summary>
 	internal class ModuleLoadException : Exception
 	{

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Threading;
 using Xunit;
@@ -57,6 +59,49 @@ public unsafe class RuntimeSupportTests
 		Module1.ClearExitGuard();
 		StartModule();
 		Assert.Equal(__enative_startup_state.__initialized, Module1.__native_startup_state);
+	}
+
+	static void Goodbye() => Console.WriteLine("exit list ran");
+
+	static void RegisterGoodbye() => Module1._AtModuleExit_m(&Goodbye);
+
+	[Fact]
+	public void ProcessExitRunsTheExitList()
+	{
+		var run = ChildProcess.Run(nameof(RuntimeSupportTests), nameof(RegisterGoodbye));
+		Assert.Equal(0, run.ExitCode);
+		Assert.Equal("exit list ran", run.Output.Trim());
+	}
+
+	static void Start()
+	{
+		try
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(Module1).TypeHandle);
+		}
+		catch (TypeInitializationException e)
+		{
+			var load = (b.ModuleLoadException)e.InnerException;
+			Console.Write(load.Message + load.InnerException.GetType().Name + " " + load.NestedException.GetType().Name);
+		}
+	}
+
+	[Fact]
+	public void StartWithoutTheRuntimeFailsKeepingBothExceptions()
+	{
+		// The assemblies alone, without the stand-in libraries beside them.
+		string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		Directory.CreateDirectory(folder);
+		foreach (string file in Directory.GetFiles(Path.GetDirectoryName(typeof(ChildProcess).Assembly.Location)))
+		{
+			if (file.EndsWith(".dll") || file.EndsWith(".exe"))
+			{
+				File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+			}
+		}
+		var run = ChildProcess.Run(nameof(RuntimeSupportTests), nameof(Start), Path.Combine(folder, "Tests.exe"));
+		Directory.Delete(folder, true);
+		Assert.Equal("The C++ module failed to load and its cleanup failed.\nDllNotFoundException DllNotFoundException", run.Output);
 	}
 
 	[Fact]

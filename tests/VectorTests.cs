@@ -29,7 +29,7 @@ public unsafe class VectorTests
 			Assert.True(First(vector) + i == Module1.GetVectorElementAt(vector, i));
 			Assert.Equal(7, *Module1.GetVectorElementAt(vector, i));
 		}
-		NativeAbort.AssertAborts(nameof(VectorTests), nameof(ElementAtTheCount));
+		ChildProcess.AssertAborts(nameof(VectorTests), nameof(ElementAtTheCount));
 	}
 
 	static void ElementAtTheCount() => Module1.GetVectorElementAt(NewVector(3u, 7), 3u);
@@ -68,7 +68,7 @@ public unsafe class VectorTests
 		Assert.Equal(0, Module1.VectorIteratorDifference(&end, &begin));
 		Module1.AdvanceVectorIterator(&begin, -1);
 		Assert.True(First(vector) + 3 == Module1.GetVectorIteratorPointer(&begin));
-		NativeAbort.AssertAborts(nameof(VectorTests), nameof(AdvanceBeforeTheFirst));
+		ChildProcess.AssertAborts(nameof(VectorTests), nameof(AdvanceBeforeTheFirst));
 	}
 
 	static void AdvanceBeforeTheFirst()
