@@ -57,6 +57,11 @@ internal static unsafe class Example
 		double mean = Enumerable.Range(0, 256).Sum(level => (double)level * histogram[level]) / pixels;
 		int darkest = Array.FindIndex(histogram, n => n != 0), brightest = Array.FindLastIndex(histogram, n => n != 0);
 		Console.WriteLine($"histogram: {pixels} pixels, levels {darkest} to {brightest}, mean {mean:0.0}");
+		for (int from = 0; from < 256; from += 32)
+		{
+			long inRange = histogram.Skip(from).Take(32).Sum(n => (long)n);
+			Console.WriteLine($"  {from,3}-{from + 31,3} {inRange,8} {new string('#', (int)(40 * inRange / pixels))}");
+		}
 
 		string path = Path.Combine(Path.GetTempPath(), "camera-parameters.bin");
 		IntPtr name = Marshal.StringToHGlobalAnsi(path);
