@@ -163,7 +163,8 @@ void *THISCALL ReleaseFacet(void *facet)
     return *refs == 0 ? facet : NULL;
 }
 
-/* The native string: the text at offset 4, its length at 20 and its capacity at 24. */
+/* The native string, 28 bytes: the pointer to its text after a 4-byte field, its length at 20
+ * and its capacity at 24. */
 typedef struct {
     int32_t aux;
     char *text;
