@@ -8,37 +8,37 @@ internal partial class Module1
 {
 	// Per-process start-up done.
 	[FixedAddressValueType]
-	internal static bool ht;
+	internal static bool processInitialized;
 
 	// Native start-up done.
 	[FixedAddressValueType]
-	internal static bool ig;
+	internal static bool nativeInitialized;
 
 	// Native start-up done by this module's start.
 	[FixedAddressValueType]
-	internal static bool hv;
+	internal static bool nativeInitializedByStart;
 
 	// Module started.
 	[FixedAddressValueType]
-	internal static bool hu;
+	internal static bool moduleStarted;
 
 	// Number of domains holding the module.
 	[FixedAddressValueType]
-	internal static int hw;
+	internal static int domainCount;
 
 	// Head of the facet list.
 	[FixedAddressValueType]
-	internal static unsafe std._Fac_node* ke;
+	internal static unsafe std._Fac_node* facetListHead;
 
-	// Process exit list: begin and end are stored encoded, lq is its size in 4-byte slots.
+	// Process exit list: begin and end are stored encoded, the size counts 4-byte slots.
 	[FixedAddressValueType]
-	internal static unsafe void** lr;
-
-	[FixedAddressValueType]
-	internal static unsafe void** ls;
+	internal static unsafe void** __onexitbegin_m;
 
 	[FixedAddressValueType]
-	internal static uint lq;
+	internal static unsafe void** __onexitend_m;
+
+	[FixedAddressValueType]
+	internal static uint __exit_list_size;
 
 	[FixedAddressValueType]
 	internal static uint __native_dllmain_reason = uint.MaxValue;
@@ -64,20 +64,20 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool ng()
+	internal static bool HasProcessInit()
 	{
 		// The module has per-process start-up work: its process exit list.
 		return true;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool nh()
+	internal static bool HasNativeInit()
 	{
 		// The module has native start-up work: its native start-up state.
 		return true;
 	}
 
-	internal static unsafe void ny(b.LanguageSupport* t)
+	internal static unsafe void RunStartSteps(b.LanguageSupport* t)
 	{
 		initialized = AppDomain.CurrentDomain.IsDefaultAppDomain();
 		SetHandleTarget((HandleSlot*)t, "The C++ module failed to load during vtable initialization.\n");
@@ -87,22 +87,22 @@ internal partial class Module1
 		{
 			OnAppDomainInitFailed(t);
 		}
-		if (nh() && !ig)
+		if (HasNativeInit() && !nativeInitialized)
 		{
 			SetHandleTarget((HandleSlot*)t, "The C++ module failed to load during native initialization.\n");
 			startupState = b.Progress.State.Started;
 			__native_startup_state = __enative_startup_state.__initializing;
 			__native_startup_state = __enative_startup_state.__initialized;
-			ig = true;
-			hv = true;
+			nativeInitialized = true;
+			nativeInitializedByStart = true;
 			startupState = b.Progress.State.Completed;
 		}
-		if (ng() && !ht)
+		if (HasProcessInit() && !processInitialized)
 		{
 			SetHandleTarget((HandleSlot*)t, "The C++ module failed to load during process initialization.\n");
 			shutdownState = b.Progress.State.Started;
 			_initatexit_m();
-			ht = true;
+			processInitialized = true;
 			shutdownState = b.Progress.State.Completed;
 		}
 		SetHandleTarget((HandleSlot*)t, "The C++ module failed to load during appdomain initialization.\n");
@@ -111,18 +111,18 @@ internal partial class Module1
 		unloadState = b.Progress.State.Completed;
 		callbackDepth = 1;
 		OnUnloadRegistrationFailed(t);
-		hu = true;
+		moduleStarted = true;
 	}
 
-	internal static unsafe void nk()
+	internal static unsafe void RunInDefaultAppDomain()
 	{
 		// Mono runs the module in the default domain, so the callback is called here directly.
 		ReturnZeroCallback(null);
 	}
 
-	internal static unsafe void ob()
+	internal static unsafe void ShutdownNativeIfStarted()
 	{
-		if (ht || hv)
+		if (processInitialized || nativeInitializedByStart)
 		{
 			ShutdownNative(null);
 		}
@@ -168,7 +168,7 @@ internal partial class Module1
 
 	internal static unsafe void _exit_callback()
 	{
-		RunExitList(ref lr, ref ls, ref lq);
+		RunExitList(ref __onexitbegin_m, ref __onexitend_m, ref __exit_list_size);
 	}
 
 	private static unsafe void RunExitList(ref void** begin, ref void** end, ref uint size)
@@ -193,12 +193,12 @@ internal partial class Module1
 		DecrementLockCount();
 	}
 
-	internal static unsafe void po(object value)
+	internal static unsafe void AllocLocalHandle(object value)
 	{
 		localHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
 	}
 
-	internal static unsafe object pp()
+	internal static unsafe object GetLocalHandleObject()
 	{
 		if (localHandle == null)
 		{
@@ -207,7 +207,7 @@ internal partial class Module1
 		return GCHandle.FromIntPtr(new IntPtr(localHandle)).Target;
 	}
 
-	internal static unsafe void pq()
+	internal static unsafe void FreeLocalHandle()
 	{
 		if (localHandle != null)
 		{
@@ -216,7 +216,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ph(std._Fac_node* t)
+	internal static unsafe void ReleaseNodeFacet(std._Fac_node* t)
 	{
 		// The facet comes back from ReleaseFacet only when its last reference is gone.
 		std.locale.facet* facet = ReleaseFacet((std.locale.facet*)(*(int*)((byte*)t + 4)));
@@ -226,7 +226,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std._Container_base_aux* qh(std._Iterator_base_aux* t)
+	internal static unsafe std._Container_base_aux* GetIteratorContainer(std._Iterator_base_aux* t)
 	{
 		// The iterator holds its container's aux object, which holds the container.
 		if (*(int*)t == 0)
@@ -236,7 +236,7 @@ internal partial class Module1
 		return GetContainerAux((std._Aux_cont*)(*(int*)t));
 	}
 
-	internal static unsafe std.co._Node* sz(std.TreeContainer* t)
+	internal static unsafe std.co._Node* BuyTreeHeadNode(std.TreeContainer* t)
 	{
 		std.co._Node* ptr = AllocateTreeNode((std.cz*)((byte*)t + 12), 1u);
 		std.co._Nodeptr link = default;
@@ -249,7 +249,7 @@ internal partial class Module1
 		return ptr;
 	}
 
-	internal static unsafe std.eo._Node* xo(std.SetContainer* t)
+	internal static unsafe std.eo._Node* BuySetHeadNode(std.SetContainer* t)
 	{
 		std.eo._Node* ptr = AllocateSetNode((std.ey*)((byte*)t + 12), 1u);
 		std.eo._Nodeptr link = default;
@@ -261,27 +261,27 @@ internal partial class Module1
 		return ptr;
 	}
 
-	internal static unsafe std.co._Node* ub(uint _Count, int __unnamed001)
+	internal static unsafe std.co._Node* AllocateTreeNodes(uint _Count, int __unnamed001)
 	{
 		return _Count == 0u ? null : (std.co._Node*)@new(_Count * 24u);
 	}
 
-	internal static unsafe std.eo._Node* zj(uint _Count, int __unnamed001)
+	internal static unsafe std.eo._Node* AllocateSetNodes(uint _Count, int __unnamed001)
 	{
 		return _Count == 0u ? null : (std.eo._Node*)@new(_Count * 24u);
 	}
 
-	internal static unsafe std._Aux_cont* uf(uint _Count, int __unnamed001)
+	internal static unsafe std._Aux_cont* AllocateAuxConts(uint _Count, int __unnamed001)
 	{
 		return _Count == 0u ? null : (std._Aux_cont*)@new(_Count * 4u);
 	}
 
-	internal static unsafe int* zc(uint _Count, int __unnamed001)
+	internal static unsafe int* AllocateInts(uint _Count, int __unnamed001)
 	{
 		return _Count == 0u ? null : (int*)@new(_Count * 4u);
 	}
 
-	internal static unsafe void rb(std.TreeContainer* t)
+	internal static unsafe void DestroyTreeContainer(std.TreeContainer* t)
 	{
 		ClearTreeContainer(t);
 		DeallocateTreeNode((std.cz*)((byte*)t + 12), (std.co._Node*)(*(int*)((byte*)t + 24)), 1u);
@@ -289,7 +289,7 @@ internal partial class Module1
 		DestroyTreeOuter((std.cm*)t);
 	}
 
-	internal static unsafe void vc(std.SetContainer* t)
+	internal static unsafe void DestroySetContainer(std.SetContainer* t)
 	{
 		ClearSetContainer(t);
 		DeallocateSetNode((std.ey*)((byte*)t + 12), (std.eo._Node*)(*(int*)((byte*)t + 24)), 1u);
@@ -297,61 +297,61 @@ internal partial class Module1
 		DestroySetMap((std.ei*)t);
 	}
 
-	internal static unsafe void sj(std.cy* t)
+	internal static unsafe void DestroyTreeAuxBase(std.cy* t)
 	{
 		DeallocateAuxCont((std.da*)((byte*)t + 4), (std._Aux_cont*)(*(int*)t), 1u);
 	}
 
-	internal static unsafe void wo(std.ex* t)
+	internal static unsafe void DestroySetAuxBase(std.ex* t)
 	{
 		DeallocateAuxCont((std.da*)((byte*)t + 4), (std._Aux_cont*)(*(int*)t), 1u);
 	}
 
-	internal static unsafe void xj(std.fa* t)
+	internal static unsafe void DestroyVectorBase(std.fa* t)
 	{
 		ClearVector((std.VectorContainer*)t);
 		DeallocateAuxCont((std.da*)((byte*)t + 4), (std._Aux_cont*)(*(int*)t), 1u);
 	}
 
-	internal static unsafe void uj(MemoryManager* t)
+	internal static unsafe void DestroyMemoryManagerMembers(MemoryManager* t)
 	{
 		// The vector at offset 32 is destroyed before the buffer map at offset 0.
 		DestroyVectorOuter((std.em*)((byte*)t + 32));
 		DestroySetOuter((std.ee*)t);
 	}
 
-	internal static void ya()
+	internal static void ThrowVectorTooLong()
 	{
 		// A native length_error reaches managed code as an SEHException.
 		throw new SEHException("vector<T> too long");
 	}
 
-	internal static unsafe void za(int* _First, uint _Count, int* _Val, std.NativeStructGamma* _Al)
+	internal static unsafe void UninitFill(int* _First, uint _Count, int* _Val, std.NativeStructGamma* _Al)
 	{
 		FillRangeScalar(_First, _Count, _Val, _Al, GetPtrCategory(&_First, &_First), default(std._Range_checked_iterator_tag));
 	}
 
-	internal static unsafe void aaa(int* _First, uint _Count, int* _Val)
+	internal static unsafe void UncheckedFillCount(int* _First, uint _Count, int* _Val)
 	{
 		FillCount(_First, _Count, _Val, default(std._Range_checked_iterator_tag));
 	}
 
-	internal static unsafe void zd(int* _First, int* _Last, std.NativeStructGamma* _Al)
+	internal static unsafe void DestroyRange(int* _First, int* _Last, std.NativeStructGamma* _Al)
 	{
 		DestroyVectorRange(_First, _Last, _Al, GetPtrCategory(&_First, &_Last));
 	}
 
-	internal static unsafe int* zo(std.VectorIterator _First, std.VectorIterator _Last, int* _Dest, std.NativeStructGamma* _Al)
+	internal static unsafe int* UninitCopy(std.VectorIterator _First, std.VectorIterator _Last, int* _Dest, std.NativeStructGamma* _Al)
 	{
 		return UninitCopyScalar(GetIteratorBase(&_First), GetIteratorBase(&_Last), _Dest, _Al, GetIteratorCategory(&_First, &_Dest), default(std._Range_checked_iterator_tag));
 	}
 
-	internal static unsafe int* zr(int* _First, int* _Last, int* _Dest, std.NativeStructGamma* _Al)
+	internal static unsafe int* UninitMove(int* _First, int* _Last, int* _Dest, std.NativeStructGamma* _Al)
 	{
 		return MoveRangeUndefined(UncheckedBase(&_First), UncheckedBase(&_Last), _Dest, _Al, GetMoveCategory(&_Dest), default(std._Range_checked_iterator_tag));
 	}
 
-	internal static unsafe int* aag(int* _First, int* _Last, int* _Dest, std.NativeStructGamma* _Al)
+	internal static unsafe int* UncheckedUninitCopy(int* _First, int* _Last, int* _Dest, std.NativeStructGamma* _Al)
 	{
 		return UninitCopyScalar(_First, _Last, _Dest, _Al, GetPtrCategory(&_First, &_Dest), default(std._Range_checked_iterator_tag));
 	}

@@ -680,7 +680,7 @@ internal partial class Module1
 		int t;
 		// Native init runs only if it has not already run through either path. The second path
 		// also requires the startup state to still be uninitialized.
-		if (ng() && !ht || nh() && !hv && __native_startup_state == __enative_startup_state.__uninitialized)
+		if (HasProcessInit() && !processInitialized || HasNativeInit() && !nativeInitializedByStart && __native_startup_state == __enative_startup_state.__uninitialized)
 		{
 			t = 1;
 		}
@@ -694,7 +694,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsRuntimeStarted()
 	{
-		return hu;
+		return moduleStarted;
 	}
 
 	internal static void ClearCallbackDepth()
@@ -735,7 +735,7 @@ internal partial class Module1
 	internal static unsafe void OnAppDomainInitFailed(b.LanguageSupport* t)
 	{
 		SetHandleTarget((HandleSlot*)t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		nk();
+		RunInDefaultAppDomain();
 	}
 
 	[DebuggerStepThrough]
@@ -753,14 +753,14 @@ internal partial class Module1
 	internal static unsafe int ShutdownNative(void* cookie)
 	{
 		_exit_callback();
-		ht = false;
-		if (ig)
+		processInitialized = false;
+		if (nativeInitialized)
 		{
 			_cexit();
 			__native_startup_state = __enative_startup_state.__uninitialized;
-			ig = false;
+			nativeInitialized = false;
 		}
-		hv = false;
+		nativeInitializedByStart = false;
 		return 0;
 	}
 
@@ -773,11 +773,11 @@ internal partial class Module1
 		{
 			// The shared count is decremented before the exit callbacks run. Only the caller that
 			// brings it to zero goes on to the final native teardown.
-			bool t = Interlocked.Decrement(ref hw) == 0;
+			bool t = Interlocked.Decrement(ref domainCount) == 0;
 			_app_exit_callback();
 			if (t)
 			{
-				ob();
+				ShutdownNativeIfStarted();
 			}
 		}
 	}
@@ -789,11 +789,11 @@ internal partial class Module1
 		{
 			// On a failed load, the count taken in InitializeNativeModule is given back here.
 			// Teardown runs only if this was the last holder.
-			bool t2 = Interlocked.Decrement(ref hw) == 0;
+			bool t2 = Interlocked.Decrement(ref domainCount) == 0;
 			RunAppExitCallback();
 			if (t2)
 			{
-				ob();
+				ShutdownNativeIfStarted();
 			}
 		}
 		catch (Exception exception)
@@ -825,10 +825,10 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref hw);
+				Interlocked.Increment(ref domainCount);
 				num = true;
 			}
-			ny(t);
+			RunStartSteps(t);
 		}
 		catch (Exception innerException)
 		{
@@ -956,12 +956,12 @@ internal partial class Module1
 				EnterLockit(_Count);
 				flag = true;
 			}
-			// The list is popped head first. ke is advanced before each node is destroyed, so it
-			// never points at freed memory.
-			while (ke != null)
+			// The list is popped head first. facetListHead is advanced before each node is destroyed,
+			// so it never points at freed memory.
+			while (facetListHead != null)
 			{
-				_Ptr = ke;
-				ke = (std._Fac_node*)(*(int*)ke);
+				_Ptr = facetListHead;
+				facetListHead = (std._Fac_node*)(*(int*)facetListHead);
 				DestroyFacetNode(_Ptr, 1u);
 			}
 		}
@@ -976,7 +976,7 @@ internal partial class Module1
 
 	internal static unsafe void* DestroyFacetNode(std._Fac_node* t, uint _Forced)
 	{
-		ph(t);
+		ReleaseNodeFacet(t);
 		// Bit 0 of _Forced decides whether the memory is also released, or only the node is torn
 		// down.
 		if ((_Forced & 1u) != 0u)
@@ -990,7 +990,7 @@ internal partial class Module1
 	{
 		// Cleanup of the facet list is registered only when the list is empty, which in practice
 		// means on the first facet added.
-		if (ke == null)
+		if (facetListHead == null)
 		{
 			_AtModuleExit_m(&_Fac_tidy_m);
 		}
@@ -1003,7 +1003,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				*(int*)ptr = (int)ke;
+				*(int*)ptr = (int)facetListHead;
 				*(int*)((byte*)ptr + 4) = (int)_Fac;
 				result = ptr;
 			}
@@ -1023,7 +1023,7 @@ internal partial class Module1
 			}
 		}
 		// The new node becomes the head, so the list is kept in reverse order of registration.
-		ke = result;
+		facetListHead = result;
 	}
 
 	[SpecialName]
@@ -1047,7 +1047,7 @@ internal partial class Module1
 	internal static unsafe void SetLocalHandleTarget(object value)
 	{
 		localHandle = null;
-		po(value);
+		AllocLocalHandle(value);
 	}
 
 	[DebuggerStepThrough]
@@ -1055,7 +1055,7 @@ internal partial class Module1
 	internal static bool IsLocalHandleSet()
 	{
 		int t;
-		if (pp() == null)
+		if (GetLocalHandleObject() == null)
 		{
 			t = 0;
 		}
@@ -1075,7 +1075,7 @@ internal partial class Module1
 		{
 			object value = new object();
 			localHandle = null;
-			po(value);
+			AllocLocalHandle(value);
 			lockCount = 0;
 		}
 		lockCount = lockCount + 1;
@@ -1089,20 +1089,20 @@ internal partial class Module1
 		lockCount = lockCount - 1;
 		if (lockCount == 0)
 		{
-			pq();
+			FreeLocalHandle();
 		}
 	}
 
 	[DebuggerStepThrough]
 	internal static void LockHandleMonitor()
 	{
-		Monitor.Enter(pp());
+		Monitor.Enter(GetLocalHandleObject());
 	}
 
 	[DebuggerStepThrough]
 	internal static void UnlockHandleMonitor()
 	{
-		Monitor.Exit(pp());
+		Monitor.Exit(GetLocalHandleObject());
 	}
 
 	[DebuggerStepThrough]
@@ -1114,7 +1114,7 @@ internal partial class Module1
 		// TryUnlockHandle later.
 		if (IsLocalHandleSet())
 		{
-			Monitor.Enter(pp());
+			Monitor.Enter(GetLocalHandleObject());
 			result = true;
 		}
 		return result;
@@ -1127,7 +1127,7 @@ internal partial class Module1
 		bool result = false;
 		if (IsLocalHandleSet())
 		{
-			Monitor.Exit(pp());
+			Monitor.Exit(GetLocalHandleObject());
 			result = true;
 		}
 		return result;
@@ -1147,7 +1147,7 @@ internal partial class Module1
 		lockCount = lockCount - 1;
 		if (lockCount == 0)
 		{
-			pq();
+			FreeLocalHandle();
 		}
 	}
 
@@ -1161,10 +1161,10 @@ internal partial class Module1
 			// 128 bytes hold 32 four-byte function pointers, which matches the capacity of 32 set
 			// just below. The start pointer is stored encoded.
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			lr = (void**)_encode_pointer(intPtr.ToPointer());
+			__onexitbegin_m = (void**)_encode_pointer(intPtr.ToPointer());
 			// Begin and end start out equal, which means the exit list is empty.
-			ls = lr;
-			lq = 32u;
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32u;
 			result = 1;
 		}
 		return result;
@@ -1292,12 +1292,12 @@ internal partial class Module1
 
 	internal static unsafe void DestroyCameraMapTree(std.ci* t)
 	{
-		rb((std.TreeContainer*)t);
+		DestroyTreeContainer((std.TreeContainer*)t);
 	}
 
 	internal static unsafe void* DeleteMemoryManager(MemoryManager* t, uint _Forced)
 	{
-		uj(t);
+		DestroyMemoryManagerMembers(t);
 		if ((_Forced & 1u) != 0u)
 		{
 			delete((void*)t);
@@ -1384,7 +1384,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyTreeValueBase(std.cp* t)
 	{
-		sj((std.cy*)t);
+		DestroyTreeAuxBase((std.cy*)t);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1644,7 +1644,7 @@ internal partial class Module1
 
 	internal static unsafe void InitTreeContainer(std.TreeContainer* t)
 	{
-		*(int*)((byte*)t + 24) = (int)sz(t);
+		*(int*)((byte*)t + 24) = (int)BuyTreeHeadNode(t);
 		*GetTreeNodeIsNil(*(std.co._Nodeptr*)((byte*)t + 24)) = 1;
 		*GetTreeRootLink(t) = *(std.co._Nodeptr*)((byte*)t + 24);
 		*GetTreeHeadLink(t) = *(std.co._Nodeptr*)((byte*)t + 24);
@@ -1703,7 +1703,7 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		if (*(int*)((byte*)t + 4) == *(int*)((byte*)qh((std._Iterator_base_aux*)t) + 24))
+		if (*(int*)((byte*)t + 4) == *(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)t) + 24))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -1793,7 +1793,7 @@ internal partial class Module1
 
 	internal static unsafe std.co._Node* AllocateTreeNode(std.cz* t, uint _Count)
 	{
-		std.co._Node* result = ub(_Count, 0);
+		std.co._Node* result = AllocateTreeNodes(_Count, 0);
 		return result;
 	}
 
@@ -1866,7 +1866,7 @@ internal partial class Module1
 
 	internal static unsafe std._Aux_cont* AllocateAuxCont(std.da* t, uint _Count)
 	{
-		std._Aux_cont* result = uf(_Count, 0);
+		std._Aux_cont* result = AllocateAuxConts(_Count, 0);
 		return result;
 	}
 
@@ -1930,7 +1930,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroySetOuter(std.ee* t)
 	{
-		vc((std.SetContainer*)t);
+		DestroySetContainer((std.SetContainer*)t);
 	}
 
 	internal static unsafe std.SetContainer.iterator* BeginSetIterator(std.SetContainer* t, std.SetContainer.iterator* __unnamed001)
@@ -1993,7 +1993,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyVectorOuter(std.em* t)
 	{
-		xj((std.fa*)t);
+		DestroyVectorBase((std.fa*)t);
 	}
 
 	internal static unsafe void DestroySetBase(std.en* t)
@@ -2008,7 +2008,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroySetValueBase(std.ep* t)
 	{
-		wo((std.ex*)t);
+		DestroySetAuxBase((std.ex*)t);
 	}
 
 	internal static unsafe sbyte* GetSetNodeColor(std.eo._Node* _Pnode)
@@ -2300,10 +2300,10 @@ internal partial class Module1
 		}
 		else
 		{
-			// Requests above the maximum go to ya() instead of allocating.
+			// Requests above the maximum go to ThrowVectorTooLong() instead of allocating.
 			if (GetVectorMaxSize(t) < _Capacity)
 			{
-				ya();
+				ThrowVectorTooLong();
 			}
 			else
 			{
@@ -2332,7 +2332,7 @@ internal partial class Module1
 
 	internal static unsafe int* UninitVectorRange(std.VectorContainer* t, int* _Ptr, uint _Count, int* _Val)
 	{
-		za(_Ptr, _Count, _Val, (std.NativeStructGamma*)((byte*)t + 8));
+		UninitFill(_Ptr, _Count, _Val, (std.NativeStructGamma*)((byte*)t + 8));
 		// Returns the address just past the filled range. For example, _Ptr 0x100 and count 3 give
 		// 0x10C.
 		int* result = (int*)((byte*)_Ptr + (int)(_Count * 4u));
@@ -2353,7 +2353,7 @@ internal partial class Module1
 
 	internal static unsafe void InitSetContainer(std.SetContainer* t)
 	{
-		*(int*)((byte*)t + 24) = (int)xo(t);
+		*(int*)((byte*)t + 24) = (int)BuySetHeadNode(t);
 		*GetSetNodeIsNil(*(std.eo._Nodeptr*)((byte*)t + 24)) = 1;
 		*GetSetHeadRightLink(t) = *(std.eo._Nodeptr*)((byte*)t + 24);
 		*GetSetHeadLink(t) = *(std.eo._Nodeptr*)((byte*)t + 24);
@@ -2397,7 +2397,7 @@ internal partial class Module1
 
 	internal static unsafe int* AllocateVectorStorage(std.NativeStructGamma* t, uint _Count)
 	{
-		int* result = zc(_Count, 0);
+		int* result = AllocateInts(_Count, 0);
 		return result;
 	}
 
@@ -2419,7 +2419,7 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		if (*(int*)((byte*)t + 4) == *(int*)((byte*)qh((std._Iterator_base_aux*)t) + 24))
+		if (*(int*)((byte*)t + 4) == *(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)t) + 24))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -2479,7 +2479,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyVectorElements(std.VectorContainer* t, int* _First, int* _Last)
 	{
-		zd(_First, _Last, (std.NativeStructGamma*)((byte*)t + 8));
+		DestroyRange(_First, _Last, (std.NativeStructGamma*)((byte*)t + 8));
 	}
 
 	internal static unsafe std.VectorIterator* InitVectorIterator(std.VectorIterator* t, int* _Ptr, std._Container_base_aux* _Pvector)
@@ -2556,7 +2556,7 @@ internal partial class Module1
 
 	internal static unsafe std.eo._Node* AllocateSetNode(std.ey* t, uint _Count)
 	{
-		std.eo._Node* result = zj(_Count, 0);
+		std.eo._Node* result = AllocateSetNodes(_Count, 0);
 		return result;
 	}
 
@@ -2639,7 +2639,7 @@ internal partial class Module1
 		}
 		// The target must stay within [first, last] of the owning vector. For example, an offset
 		// of −1 from first is refused.
-		if ((uint)(*(int*)((byte*)t + 4) + _Off * 4) > (uint)(*(int*)((byte*)qh((std._Iterator_base_aux*)t) + 16)) || (uint)(*(int*)((byte*)t + 4) + _Off * 4) < (uint)(*(int*)((byte*)qh((std._Iterator_base_aux*)t) + 12)))
+		if ((uint)(*(int*)((byte*)t + 4) + _Off * 4) > (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)t) + 16)) || (uint)(*(int*)((byte*)t + 4) + _Off * 4) < (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)t) + 12)))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -2657,7 +2657,7 @@ internal partial class Module1
 
 	internal static unsafe int* CopyVectorRange(std.VectorContainer* t, std.VectorIterator _First, std.VectorIterator _Last, int* _Ptr)
 	{
-		int* result = zo(_First, _Last, _Ptr, (std.NativeStructGamma*)((byte*)t + 8));
+		int* result = UninitCopy(_First, _Last, _Ptr, (std.NativeStructGamma*)((byte*)t + 8));
 		return result;
 	}
 
@@ -2671,7 +2671,7 @@ internal partial class Module1
 
 	internal static unsafe int* MoveVectorRange(std.VectorContainer* t, int* _First, int* _Last, int* _Ptr)
 	{
-		int* result = zr(_First, _Last, _Ptr, (std.NativeStructGamma*)((byte*)t + 8));
+		int* result = UninitMove(_First, _Last, _Ptr, (std.NativeStructGamma*)((byte*)t + 8));
 		return result;
 	}
 
@@ -2721,7 +2721,7 @@ internal partial class Module1
 
 	internal static unsafe void FillRangeScalar(int* _First, uint _Count, int* _Val, std.NativeStructGamma* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
-		aaa(_First, _Count, _Val);
+		UncheckedFillCount(_First, _Count, _Val);
 	}
 
 	internal static unsafe void DestroyVectorRange(int* _First, int* _Last, std.NativeStructGamma* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
@@ -2788,7 +2788,7 @@ internal partial class Module1
 
 	internal static unsafe int* MoveRangeUndefined(int* _First, int* _Last, int* _Dest, std.NativeStructGamma* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
-		int* result = aag(_First, _Last, _Dest, _Al);
+		int* result = UncheckedUninitCopy(_First, _Last, _Dest, _Al);
 		return result;
 	}
 

@@ -110,9 +110,9 @@ public unsafe class RuntimeSupportTests
 		int held = Module1.lockCount;
 		Module1.EnsureLocalHandle();
 		Assert.Equal(held + 1, Module1.lockCount);
-		object monitor = Module1.pp();
+		object monitor = Module1.GetLocalHandleObject();
 		Module1.DecrementLockCount();
-		Assert.Same(monitor, Module1.pp());
+		Assert.Same(monitor, Module1.GetLocalHandleObject());
 
 		for (int i = 0; i < held; i++)
 		{
@@ -150,10 +150,10 @@ public unsafe class RuntimeSupportTests
 		*(int*)((byte*)single + 4) = 1;
 		Module1.RegisterFacet(shared);
 		Module1.RegisterFacet(single);
-		Assert.Equal((int)single, *(int*)((byte*)Module1.ke + 4));
+		Assert.Equal((int)single, *(int*)((byte*)Module1.facetListHead + 4));
 
 		Module1._Fac_tidy_m();
-		Assert.True(Module1.ke == null);
+		Assert.True(Module1.facetListHead == null);
 		Assert.Equal(1, *(int*)((byte*)shared + 4));
 		Assert.Equal(0, *(int*)((byte*)single + 4));
 		Module1.delete(shared);
