@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using b;
+using CrtImplementationDetails;
 using std;
 
 internal partial class Module1
@@ -51,7 +51,7 @@ internal partial class Module1
 
 	static unsafe Module1()
 	{
-		b.LanguageSupport languageSupport;
+		CrtImplementationDetails.LanguageSupport languageSupport;
 		AllocNativeHandle(&languageSupport);
 		try
 		{
@@ -77,12 +77,12 @@ internal partial class Module1
 		return true;
 	}
 
-	internal static unsafe void RunStartSteps(b.LanguageSupport* t)
+	internal static unsafe void RunStartSteps(CrtImplementationDetails.LanguageSupport* t)
 	{
 		initialized = AppDomain.CurrentDomain.IsDefaultAppDomain();
 		SetHandleTarget((HandleSlot*)t, "The C++ module failed to load during vtable initialization.\n");
-		initState = b.Progress.State.Started;
-		initState = b.Progress.State.Completed;
+		initState = CrtImplementationDetails.Progress.State.Started;
+		initState = CrtImplementationDetails.Progress.State.Completed;
 		if (ShouldRunNativeInit())
 		{
 			OnAppDomainInitFailed(t);
@@ -90,25 +90,25 @@ internal partial class Module1
 		if (HasNativeInit() && !nativeInitialized)
 		{
 			SetHandleTarget((HandleSlot*)t, "The C++ module failed to load during native initialization.\n");
-			startupState = b.Progress.State.Started;
+			startupState = CrtImplementationDetails.Progress.State.Started;
 			__native_startup_state = __enative_startup_state.__initializing;
 			__native_startup_state = __enative_startup_state.__initialized;
 			nativeInitialized = true;
 			nativeInitializedByStart = true;
-			startupState = b.Progress.State.Completed;
+			startupState = CrtImplementationDetails.Progress.State.Completed;
 		}
 		if (HasProcessInit() && !processInitialized)
 		{
 			SetHandleTarget((HandleSlot*)t, "The C++ module failed to load during process initialization.\n");
-			shutdownState = b.Progress.State.Started;
+			shutdownState = CrtImplementationDetails.Progress.State.Started;
 			_initatexit_m();
 			processInitialized = true;
-			shutdownState = b.Progress.State.Completed;
+			shutdownState = CrtImplementationDetails.Progress.State.Completed;
 		}
 		SetHandleTarget((HandleSlot*)t, "The C++ module failed to load during appdomain initialization.\n");
-		unloadState = b.Progress.State.Started;
+		unloadState = CrtImplementationDetails.Progress.State.Started;
 		_initatexit_app_domain();
-		unloadState = b.Progress.State.Completed;
+		unloadState = CrtImplementationDetails.Progress.State.Completed;
 		callbackDepth = 1;
 		OnUnloadRegistrationFailed(t);
 		moduleStarted = true;
@@ -236,39 +236,39 @@ internal partial class Module1
 		return GetContainerAux((std._Aux_cont*)(*(int*)t));
 	}
 
-	internal static unsafe std.co._Node* BuyTreeHeadNode(std.TreeContainer* t)
+	internal static unsafe std.TreeNodeBase._Node* BuyTreeHeadNode(std.TreeContainer* t)
 	{
-		std.co._Node* ptr = AllocateTreeNode((std.cz*)((byte*)t + 12), 1u);
-		std.co._Nodeptr link = default;
-		ConstructNodePointer((std.db*)((byte*)t + 16), GetTreeNodeLeft(ptr), &link);
-		ConstructNodePointer((std.db*)((byte*)t + 16), GetTreeNodeParent(ptr), &link);
-		ConstructNodePointer((std.db*)((byte*)t + 16), GetTreeNodeRight(ptr), &link);
+		std.TreeNodeBase._Node* ptr = AllocateTreeNode((std.TreeNodeAllocator*)((byte*)t + 12), 1u);
+		std.TreeNodeBase._Nodeptr link = default;
+		ConstructNodePointer((std.TreeNodePointerAllocator*)((byte*)t + 16), GetTreeNodeLeft(ptr), &link);
+		ConstructNodePointer((std.TreeNodePointerAllocator*)((byte*)t + 16), GetTreeNodeParent(ptr), &link);
+		ConstructNodePointer((std.TreeNodePointerAllocator*)((byte*)t + 16), GetTreeNodeRight(ptr), &link);
 		// 1 is black.
 		*GetTreeNodeColor(ptr) = 1;
 		*GetTreeNodeIsNil(ptr) = 0;
 		return ptr;
 	}
 
-	internal static unsafe std.eo._Node* BuySetHeadNode(std.SetContainer* t)
+	internal static unsafe std.SetNodeBase._Node* BuySetHeadNode(std.SetContainer* t)
 	{
-		std.eo._Node* ptr = AllocateSetNode((std.ey*)((byte*)t + 12), 1u);
-		std.eo._Nodeptr link = default;
-		ConstructSetNodePointer((std.fb*)((byte*)t + 16), GetSetNodeLeft(ptr), &link);
-		ConstructSetNodePointer((std.fb*)((byte*)t + 16), GetSetNodeParent(ptr), &link);
-		ConstructSetNodePointer((std.fb*)((byte*)t + 16), GetSetNodeRight(ptr), &link);
+		std.SetNodeBase._Node* ptr = AllocateSetNode((std.SetNodeAllocator*)((byte*)t + 12), 1u);
+		std.SetNodeBase._Nodeptr link = default;
+		ConstructSetNodePointer((std.SetNodePointerAllocator*)((byte*)t + 16), GetSetNodeLeft(ptr), &link);
+		ConstructSetNodePointer((std.SetNodePointerAllocator*)((byte*)t + 16), GetSetNodeParent(ptr), &link);
+		ConstructSetNodePointer((std.SetNodePointerAllocator*)((byte*)t + 16), GetSetNodeRight(ptr), &link);
 		*GetSetNodeColor(ptr) = 1;
 		*GetSetNodeIsNil(ptr) = 0;
 		return ptr;
 	}
 
-	internal static unsafe std.co._Node* AllocateTreeNodes(uint _Count, int __unnamed001)
+	internal static unsafe std.TreeNodeBase._Node* AllocateTreeNodes(uint _Count, int __unnamed001)
 	{
-		return _Count == 0u ? null : (std.co._Node*)@new(_Count * 24u);
+		return _Count == 0u ? null : (std.TreeNodeBase._Node*)@new(_Count * 24u);
 	}
 
-	internal static unsafe std.eo._Node* AllocateSetNodes(uint _Count, int __unnamed001)
+	internal static unsafe std.SetNodeBase._Node* AllocateSetNodes(uint _Count, int __unnamed001)
 	{
-		return _Count == 0u ? null : (std.eo._Node*)@new(_Count * 24u);
+		return _Count == 0u ? null : (std.SetNodeBase._Node*)@new(_Count * 24u);
 	}
 
 	internal static unsafe std._Aux_cont* AllocateAuxConts(uint _Count, int __unnamed001)
@@ -284,40 +284,40 @@ internal partial class Module1
 	internal static unsafe void DestroyTreeContainer(std.TreeContainer* t)
 	{
 		ClearTreeContainer(t);
-		DeallocateTreeNode((std.cz*)((byte*)t + 12), (std.co._Node*)(*(int*)((byte*)t + 24)), 1u);
+		DeallocateTreeNode((std.TreeNodeAllocator*)((byte*)t + 12), (std.TreeNodeBase._Node*)(*(int*)((byte*)t + 24)), 1u);
 		*(int*)((byte*)t + 24) = 0;
-		DestroyTreeOuter((std.cm*)t);
+		DestroyTreeOuter((std.TreeOuter*)t);
 	}
 
 	internal static unsafe void DestroySetContainer(std.SetContainer* t)
 	{
 		ClearSetContainer(t);
-		DeallocateSetNode((std.ey*)((byte*)t + 12), (std.eo._Node*)(*(int*)((byte*)t + 24)), 1u);
+		DeallocateSetNode((std.SetNodeAllocator*)((byte*)t + 12), (std.SetNodeBase._Node*)(*(int*)((byte*)t + 24)), 1u);
 		*(int*)((byte*)t + 24) = 0;
-		DestroySetMap((std.ei*)t);
+		DestroySetMap((std.SetOuter*)t);
 	}
 
-	internal static unsafe void DestroyTreeAuxBase(std.cy* t)
+	internal static unsafe void DestroyTreeAuxBase(std.TreeAuxBase* t)
 	{
-		DeallocateAuxCont((std.da*)((byte*)t + 4), (std._Aux_cont*)(*(int*)t), 1u);
+		DeallocateAuxCont((std.AuxContAllocator*)((byte*)t + 4), (std._Aux_cont*)(*(int*)t), 1u);
 	}
 
-	internal static unsafe void DestroySetAuxBase(std.ex* t)
+	internal static unsafe void DestroySetAuxBase(std.SetAuxBase* t)
 	{
-		DeallocateAuxCont((std.da*)((byte*)t + 4), (std._Aux_cont*)(*(int*)t), 1u);
+		DeallocateAuxCont((std.AuxContAllocator*)((byte*)t + 4), (std._Aux_cont*)(*(int*)t), 1u);
 	}
 
-	internal static unsafe void DestroyVectorBase(std.fa* t)
+	internal static unsafe void DestroyVectorBase(std.VectorBase* t)
 	{
 		ClearVector((std.VectorContainer*)t);
-		DeallocateAuxCont((std.da*)((byte*)t + 4), (std._Aux_cont*)(*(int*)t), 1u);
+		DeallocateAuxCont((std.AuxContAllocator*)((byte*)t + 4), (std._Aux_cont*)(*(int*)t), 1u);
 	}
 
 	internal static unsafe void DestroyMemoryManagerMembers(MemoryManager* t)
 	{
 		// The vector at offset 32 is destroyed before the buffer map at offset 0.
-		DestroyVectorOuter((std.em*)((byte*)t + 32));
-		DestroySetOuter((std.ee*)t);
+		DestroyVectorOuter((std.VectorOuter*)((byte*)t + 32));
+		DestroySetOuter((std.BufferMap*)t);
 	}
 
 	internal static void ThrowVectorTooLong()
@@ -326,7 +326,7 @@ internal partial class Module1
 		throw new SEHException("vector<T> too long");
 	}
 
-	internal static unsafe void UninitFill(int* _First, uint _Count, int* _Val, std.NativeStructGamma* _Al)
+	internal static unsafe void UninitFill(int* _First, uint _Count, int* _Val, std.VectorAllocator* _Al)
 	{
 		FillRangeScalar(_First, _Count, _Val, _Al, GetPtrCategory(&_First, &_First), default(std._Range_checked_iterator_tag));
 	}
@@ -336,22 +336,22 @@ internal partial class Module1
 		FillCount(_First, _Count, _Val, default(std._Range_checked_iterator_tag));
 	}
 
-	internal static unsafe void DestroyRange(int* _First, int* _Last, std.NativeStructGamma* _Al)
+	internal static unsafe void DestroyRange(int* _First, int* _Last, std.VectorAllocator* _Al)
 	{
 		DestroyVectorRange(_First, _Last, _Al, GetPtrCategory(&_First, &_Last));
 	}
 
-	internal static unsafe int* UninitCopy(std.VectorIterator _First, std.VectorIterator _Last, int* _Dest, std.NativeStructGamma* _Al)
+	internal static unsafe int* UninitCopy(std.VectorIterator _First, std.VectorIterator _Last, int* _Dest, std.VectorAllocator* _Al)
 	{
 		return UninitCopyScalar(GetIteratorBase(&_First), GetIteratorBase(&_Last), _Dest, _Al, GetIteratorCategory(&_First, &_Dest), default(std._Range_checked_iterator_tag));
 	}
 
-	internal static unsafe int* UninitMove(int* _First, int* _Last, int* _Dest, std.NativeStructGamma* _Al)
+	internal static unsafe int* UninitMove(int* _First, int* _Last, int* _Dest, std.VectorAllocator* _Al)
 	{
 		return MoveRangeUndefined(UncheckedBase(&_First), UncheckedBase(&_Last), _Dest, _Al, GetMoveCategory(&_Dest), default(std._Range_checked_iterator_tag));
 	}
 
-	internal static unsafe int* UncheckedUninitCopy(int* _First, int* _Last, int* _Dest, std.NativeStructGamma* _Al)
+	internal static unsafe int* UncheckedUninitCopy(int* _First, int* _Last, int* _Dest, std.VectorAllocator* _Al)
 	{
 		return UninitCopyScalar(_First, _Last, _Dest, _Al, GetPtrCategory(&_First, &_Dest), default(std._Range_checked_iterator_tag));
 	}

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 using System.Threading;
 using Microsoft.VisualC;
-using b;
+using CrtImplementationDetails;
 using std;
 
 internal partial class Module1
@@ -16,22 +16,22 @@ internal partial class Module1
 	internal static int exitGuard;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State initState;
+	internal static CrtImplementationDetails.Progress.State initState;
 
 	[FixedAddressValueType]
 	internal static bool initialized;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State startupState;
+	internal static CrtImplementationDetails.Progress.State startupState;
 
 	[FixedAddressValueType]
 	internal static int callbackDepth;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State shutdownState;
+	internal static CrtImplementationDetails.Progress.State shutdownState;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State unloadState;
+	internal static CrtImplementationDetails.Progress.State unloadState;
 
 	[FixedAddressValueType]
 	internal static uint __exit_list_size_app_domain;
@@ -62,7 +62,7 @@ internal partial class Module1
 
 	public static void ThrowModuleLoadException(string p0, System.Exception p1)
 	{
-		throw new b.ModuleLoadException(p0, p1);
+		throw new CrtImplementationDetails.ModuleLoadException(p0, p1);
 	}
 
 	[DllImport("msvcr90", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
@@ -74,7 +74,7 @@ internal partial class Module1
 	public static void ThrowNestedModuleLoadException(System.Exception p0, System.Exception p1)
 	{
 		// p0 is the load failure, p1 the failure of the cleanup after it.
-		throw new b.ModuleLoadException("The C++ module failed to load and its cleanup failed.\n", p0) { NestedException = p1 };
+		throw new CrtImplementationDetails.ModuleLoadException("The C++ module failed to load and its cleanup failed.\n", p0) { NestedException = p1 };
 	}
 
 	public static void RegisterModuleUninitializer(System.EventHandler p0)
@@ -714,32 +714,32 @@ internal partial class Module1
 
 	internal static void ResetShutdownState()
 	{
-		shutdownState = b.Progress.State.Uninitialized;
+		shutdownState = CrtImplementationDetails.Progress.State.Uninitialized;
 	}
 
 	internal static void ResetStartupState()
 	{
-		startupState = b.Progress.State.Uninitialized;
+		startupState = CrtImplementationDetails.Progress.State.Uninitialized;
 	}
 
 	internal static void ResetUnloadState()
 	{
-		unloadState = b.Progress.State.Uninitialized;
+		unloadState = CrtImplementationDetails.Progress.State.Uninitialized;
 	}
 
 	internal static void ResetInitState()
 	{
-		initState = b.Progress.State.Uninitialized;
+		initState = CrtImplementationDetails.Progress.State.Uninitialized;
 	}
 
-	internal static unsafe void OnAppDomainInitFailed(b.LanguageSupport* t)
+	internal static unsafe void OnAppDomainInitFailed(CrtImplementationDetails.LanguageSupport* t)
 	{
 		SetHandleTarget((HandleSlot*)t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		RunInDefaultAppDomain();
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void OnUnloadRegistrationFailed(b.LanguageSupport* t)
+	internal static unsafe void OnUnloadRegistrationFailed(CrtImplementationDetails.LanguageSupport* t)
 	{
 		SetHandleTarget((HandleSlot*)t, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterModuleUninitializer(new EventHandler(OnDomainUnload));
@@ -783,7 +783,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough, ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static unsafe void OnUnwindExit(b.LanguageSupport* t, Exception innerException)
+	internal static unsafe void OnUnwindExit(CrtImplementationDetails.LanguageSupport* t, Exception innerException)
 	{
 		try
 		{
@@ -809,7 +809,7 @@ internal partial class Module1
 	}
 
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success), DebuggerStepThrough]
-	internal static unsafe void InitializeNativeModule(b.LanguageSupport* t)
+	internal static unsafe void InitializeNativeModule(CrtImplementationDetails.LanguageSupport* t)
 	{
 		bool num = false;
 		// The counter increment sits in an empty try's finally. A thread abort then cannot land
@@ -852,13 +852,13 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe b.LanguageSupport* AllocNativeHandle(b.LanguageSupport* t)
+	internal static unsafe CrtImplementationDetails.LanguageSupport* AllocNativeHandle(CrtImplementationDetails.LanguageSupport* t)
 	{
 		AllocGCHandle((HandleSlot*)t);
 		return t;
 	}
 
-	internal static unsafe void FreeNativeHandle(b.LanguageSupport* t)
+	internal static unsafe void FreeNativeHandle(CrtImplementationDetails.LanguageSupport* t)
 	{
 		FreeGCHandle((HandleSlot*)t);
 	}
@@ -1189,7 +1189,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetThisModuleHandle()
 	{
-		return typeof(b.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	[DebuggerStepThrough]
@@ -1290,7 +1290,7 @@ internal partial class Module1
 		LeaveCriticalSection((_RTL_CRITICAL_SECTION*)(*(int*)t));
 	}
 
-	internal static unsafe void DestroyCameraMapTree(std.ci* t)
+	internal static unsafe void DestroyCameraMapTree(std.CameraMap* t)
 	{
 		DestroyTreeContainer((std.TreeContainer*)t);
 	}
@@ -1326,7 +1326,7 @@ internal partial class Module1
 	internal static unsafe std.TreeContainer.iterator* EndTreeIterator(std.TreeContainer* t, std.TreeContainer.iterator* __unnamed001)
 	{
 		// The head, or sentinel, node is stored at offset 24 and serves as the end position.
-		MakeTreeIterator(__unnamed001, *(std.co._Nodeptr*)((byte*)t + 24), t);
+		MakeTreeIterator(__unnamed001, *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24), t);
 		std.TreeContainer.iterator* result = __unnamed001;
 		return result;
 	}
@@ -1367,28 +1367,28 @@ internal partial class Module1
 		return result != 0;
 	}
 
-	internal static unsafe void DestroyTreeOuter(std.cm* t)
+	internal static unsafe void DestroyTreeOuter(std.TreeOuter* t)
 	{
-		DestroyTreeBase((std.cn*)t);
+		DestroyTreeBase((std.TreeBase*)t);
 	}
 
-	internal static unsafe void DestroyTreeBase(std.cn* t)
+	internal static unsafe void DestroyTreeBase(std.TreeBase* t)
 	{
-		DestroyTreeNodeBase((std.co*)t);
+		DestroyTreeNodeBase((std.TreeNodeBase*)t);
 	}
 
-	internal static unsafe void DestroyTreeNodeBase(std.co* t)
+	internal static unsafe void DestroyTreeNodeBase(std.TreeNodeBase* t)
 	{
-		DestroyTreeValueBase((std.cp*)t);
+		DestroyTreeValueBase((std.TreeValueBase*)t);
 	}
 
-	internal static unsafe void DestroyTreeValueBase(std.cp* t)
+	internal static unsafe void DestroyTreeValueBase(std.TreeValueBase* t)
 	{
-		DestroyTreeAuxBase((std.cy*)t);
+		DestroyTreeAuxBase((std.TreeAuxBase*)t);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool CompareKeysLess(std.ch* t, int* _Left, int* _Right)
+	internal static unsafe bool CompareKeysLess(std.KeyLess* t, int* _Left, int* _Right)
 	{
 		int result;
 		if (*_Left < *_Right)
@@ -1402,7 +1402,7 @@ internal partial class Module1
 		return result != 0;
 	}
 
-	internal static unsafe sbyte* GetTreeNodeColor(std.co._Node* _Pnode)
+	internal static unsafe sbyte* GetTreeNodeColor(std.TreeNodeBase._Node* _Pnode)
 	{
 		// Node layout: left link at 0, parent at 4, right at 8, value at 12, color byte at 20, and
 		// nil flag at 21.
@@ -1410,33 +1410,33 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe sbyte* GetTreeNodeIsNil(std.co._Node* _Pnode)
+	internal static unsafe sbyte* GetTreeNodeIsNil(std.TreeNodeBase._Node* _Pnode)
 	{
 		sbyte* result = (sbyte*)_Pnode + 21;
 		return result;
 	}
 
-	internal static unsafe int* GetTreeNodeKey(std.co._Node* _Pnode)
+	internal static unsafe int* GetTreeNodeKey(std.TreeNodeBase._Node* _Pnode)
 	{
 		int* result = GetTreeValueKey(GetTreeNodeValue(_Pnode));
 		return result;
 	}
 
-	internal static unsafe std.co._Nodeptr* GetTreeNodeLeft(std.co._Node* _Pnode)
+	internal static unsafe std.TreeNodeBase._Nodeptr* GetTreeNodeLeft(std.TreeNodeBase._Node* _Pnode)
 	{
-		std.co._Nodeptr* result = (std.co._Nodeptr*)_Pnode;
+		std.TreeNodeBase._Nodeptr* result = (std.TreeNodeBase._Nodeptr*)_Pnode;
 		return result;
 	}
 
-	internal static unsafe std.co._Nodeptr* GetTreeNodeParent(std.co._Node* _Pnode)
+	internal static unsafe std.TreeNodeBase._Nodeptr* GetTreeNodeParent(std.TreeNodeBase._Node* _Pnode)
 	{
-		std.co._Nodeptr* result = (std.co._Nodeptr*)((byte*)_Pnode + 4);
+		std.TreeNodeBase._Nodeptr* result = (std.TreeNodeBase._Nodeptr*)((byte*)_Pnode + 4);
 		return result;
 	}
 
-	internal static unsafe std.co._Nodeptr* GetTreeNodeRight(std.co._Node* _Pnode)
+	internal static unsafe std.TreeNodeBase._Nodeptr* GetTreeNodeRight(std.TreeNodeBase._Node* _Pnode)
 	{
-		std.co._Nodeptr* result = (std.co._Nodeptr*)((byte*)_Pnode + 8);
+		std.TreeNodeBase._Nodeptr* result = (std.TreeNodeBase._Nodeptr*)((byte*)_Pnode + 8);
 		return result;
 	}
 
@@ -1454,19 +1454,19 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.co._Nodeptr* GetTreeHeadLink(std.TreeContainer* t)
+	internal static unsafe std.TreeNodeBase._Nodeptr* GetTreeHeadLink(std.TreeContainer* t)
 	{
 		// The head node's left link holds the leftmost node, its parent link holds the root, and
 		// its right link holds the rightmost node.
-		std.co._Nodeptr* result = GetTreeNodeLeft(*(std.co._Nodeptr*)((byte*)t + 24));
+		std.TreeNodeBase._Nodeptr* result = GetTreeNodeLeft(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 24));
 		return result;
 	}
 
-	internal static unsafe void EraseTreeNodeLeft(std.TreeContainer* t, std.co._Node* _Wherenode)
+	internal static unsafe void EraseTreeNodeLeft(std.TreeContainer* t, std.TreeNodeBase._Node* _Wherenode)
 	{
 		// Rotation around _Wherenode: its right child takes its place, and the child's left
 		// subtree moves across as _Wherenode's new right subtree.
-		std.co._Node* ptr = *GetTreeNodeRight(_Wherenode);
+		std.TreeNodeBase._Node* ptr = *GetTreeNodeRight(_Wherenode);
 		*GetTreeNodeRight(_Wherenode) = *GetTreeNodeLeft(ptr);
 		// Nil children are shared with the head, so their parent links are never rewritten.
 		if (*GetTreeNodeIsNil(*GetTreeNodeLeft(ptr)) == 0)
@@ -1491,43 +1491,43 @@ internal partial class Module1
 		*GetTreeNodeParent(_Wherenode) = ptr;
 	}
 
-	internal static unsafe std.co._Node* FindTreeMinNode(std.co._Node* _Pnode)
+	internal static unsafe std.TreeNodeBase._Node* FindTreeMinNode(std.TreeNodeBase._Node* _Pnode)
 	{
 		while (*GetTreeNodeIsNil(*GetTreeNodeRight(_Pnode)) == 0)
 		{
 			_Pnode = *GetTreeNodeRight(_Pnode);
 		}
-		std.co._Node* result = _Pnode;
+		std.TreeNodeBase._Node* result = _Pnode;
 		return result;
 	}
 
-	internal static unsafe std.co._Node* FindTreeMaxNode(std.co._Node* _Pnode)
+	internal static unsafe std.TreeNodeBase._Node* FindTreeMaxNode(std.TreeNodeBase._Node* _Pnode)
 	{
 		while (*GetTreeNodeIsNil(*GetTreeNodeLeft(_Pnode)) == 0)
 		{
 			_Pnode = *GetTreeNodeLeft(_Pnode);
 		}
-		std.co._Node* result = _Pnode;
+		std.TreeNodeBase._Node* result = _Pnode;
 		return result;
 	}
 
-	internal static unsafe std.co._Nodeptr* GetTreeRightmostLink(std.TreeContainer* t)
+	internal static unsafe std.TreeNodeBase._Nodeptr* GetTreeRightmostLink(std.TreeContainer* t)
 	{
-		std.co._Nodeptr* result = GetTreeNodeRight(*(std.co._Nodeptr*)((byte*)t + 24));
+		std.TreeNodeBase._Nodeptr* result = GetTreeNodeRight(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 24));
 		return result;
 	}
 
-	internal static unsafe std.co._Nodeptr* GetTreeRootLink(std.TreeContainer* t)
+	internal static unsafe std.TreeNodeBase._Nodeptr* GetTreeRootLink(std.TreeContainer* t)
 	{
-		std.co._Nodeptr* result = GetTreeNodeParent(*(std.co._Nodeptr*)((byte*)t + 24));
+		std.TreeNodeBase._Nodeptr* result = GetTreeNodeParent(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 24));
 		return result;
 	}
 
-	internal static unsafe void EraseTreeNodeRight(std.TreeContainer* t, std.co._Node* _Wherenode)
+	internal static unsafe void EraseTreeNodeRight(std.TreeContainer* t, std.TreeNodeBase._Node* _Wherenode)
 	{
 		// Mirror of the left rotation: the left child is raised and its right subtree is handed
 		// across.
-		std.co._Node* ptr = *GetTreeNodeLeft(_Wherenode);
+		std.TreeNodeBase._Node* ptr = *GetTreeNodeLeft(_Wherenode);
 		*GetTreeNodeLeft(_Wherenode) = *GetTreeNodeRight(ptr);
 		if (*GetTreeNodeIsNil(*GetTreeNodeRight(ptr)) == 0)
 		{
@@ -1556,22 +1556,22 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.NativeStructBeta* InitTreeAllocator(std.NativeStructBeta* t)
+	internal static unsafe std.TreeAllocator* InitTreeAllocator(std.TreeAllocator* t)
 	{
 		return t;
 	}
 
-	internal static unsafe void DeallocateTreeNode(std.cz* t, std.co._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateTreeNode(std.TreeNodeAllocator* t, std.TreeNodeBase._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe void DestroyTreeNode(std.cz* t, std.co._Node* _Ptr)
+	internal static unsafe void DestroyTreeNode(std.TreeNodeAllocator* t, std.TreeNodeBase._Node* _Ptr)
 	{
 		DestroyTreeNodeValue(_Ptr);
 	}
 
-	internal static unsafe std.TreeContainer.iterator* MakeTreeIterator(std.TreeContainer.iterator* t, std.co._Node* _Pnode, std.TreeContainer* _Plist)
+	internal static unsafe std.TreeContainer.iterator* MakeTreeIterator(std.TreeContainer.iterator* t, std.TreeNodeBase._Node* _Pnode, std.TreeContainer* _Plist)
 	{
 		InitTreeConstIterator((std.TreeContainer.const_iterator*)t, _Pnode, _Plist);
 		std.TreeContainer.iterator* result = t;
@@ -1619,18 +1619,18 @@ internal partial class Module1
 		return result != 0;
 	}
 
-	internal static unsafe std.co._Node* GetConstIteratorNode(std.TreeContainer.const_iterator* t)
+	internal static unsafe std.TreeNodeBase._Node* GetConstIteratorNode(std.TreeContainer.const_iterator* t)
 	{
-		std.co._Node* result = *(std.co._Nodeptr*)((byte*)t + 4);
+		std.TreeNodeBase._Node* result = *(std.TreeNodeBase._Nodeptr*)((byte*)t + 4);
 		return result;
 	}
 
-	internal static unsafe void DeallocateAuxCont(std.da* t, std._Aux_cont* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateAuxCont(std.AuxContAllocator* t, std._Aux_cont* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe std.TreeValue* GetTreeNodeValue(std.co._Node* _Pnode)
+	internal static unsafe std.TreeValue* GetTreeNodeValue(std.TreeNodeBase._Node* _Pnode)
 	{
 		std.TreeValue* result = (std.TreeValue*)((byte*)_Pnode + 12);
 		return result;
@@ -1638,30 +1638,30 @@ internal partial class Module1
 
 	internal static unsafe uint GetTreeMaxSize(std.TreeContainer* t)
 	{
-		uint result = GetTreeMaxCount((std.NativeStructBeta*)((byte*)t + 20));
+		uint result = GetTreeMaxCount((std.TreeAllocator*)((byte*)t + 20));
 		return result;
 	}
 
 	internal static unsafe void InitTreeContainer(std.TreeContainer* t)
 	{
 		*(int*)((byte*)t + 24) = (int)BuyTreeHeadNode(t);
-		*GetTreeNodeIsNil(*(std.co._Nodeptr*)((byte*)t + 24)) = 1;
-		*GetTreeRootLink(t) = *(std.co._Nodeptr*)((byte*)t + 24);
-		*GetTreeHeadLink(t) = *(std.co._Nodeptr*)((byte*)t + 24);
-		*GetTreeRightmostLink(t) = *(std.co._Nodeptr*)((byte*)t + 24);
+		*GetTreeNodeIsNil(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 24)) = 1;
+		*GetTreeRootLink(t) = *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24);
+		*GetTreeHeadLink(t) = *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24);
+		*GetTreeRightmostLink(t) = *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24);
 		*(int*)((byte*)t + 28) = 0;
 	}
 
-	internal static unsafe std.co._Node* LowerBoundTreeNode(std.TreeContainer* t, int* _Keyval)
+	internal static unsafe std.TreeNodeBase._Node* LowerBoundTreeNode(std.TreeContainer* t, int* _Keyval)
 	{
-		std.co._Node* ptr = *GetTreeRootLink(t);
-		std.co._Node* ptr2 = *(std.co._Nodeptr*)((byte*)t + 24);
+		std.TreeNodeBase._Node* ptr = *GetTreeRootLink(t);
+		std.TreeNodeBase._Node* ptr2 = *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24);
 		// This finds the first node whose key is not less than _Keyval. When every key is smaller,
 		// the result is the head, which is end.
 		while (*GetTreeNodeIsNil(ptr) == 0)
 		{
 			// Keys are compared as signed ints.
-			if (CompareKeysLess((std.ch*)((byte*)t + 8), GetTreeNodeKey(ptr), _Keyval))
+			if (CompareKeysLess((std.KeyLess*)((byte*)t + 8), GetTreeNodeKey(ptr), _Keyval))
 			{
 				ptr = *GetTreeNodeRight(ptr);
 				continue;
@@ -1669,25 +1669,25 @@ internal partial class Module1
 			ptr2 = ptr;
 			ptr = *GetTreeNodeLeft(ptr);
 		}
-		std.co._Node* result = ptr2;
+		std.TreeNodeBase._Node* result = ptr2;
 		return result;
 	}
 
 	[SpecialName]
-	internal static unsafe std.NativeStructBeta* InitTreeAllocator(std.NativeStructBeta* t, std.NativeStructBeta* _Other)
+	internal static unsafe std.TreeAllocator* InitTreeAllocator(std.TreeAllocator* t, std.TreeAllocator* _Other)
 	{
 		return t;
 	}
 
-	internal static unsafe void DestroyNodePointer(std.db* t, std.co._Nodeptr* _Ptr)
+	internal static unsafe void DestroyNodePointer(std.TreeNodePointerAllocator* t, std.TreeNodeBase._Nodeptr* _Ptr)
 	{
 		DestroyNodePointerValue(_Ptr);
 	}
 
-	internal static unsafe std.TreeContainer.const_iterator* InitTreeConstIterator(std.TreeContainer.const_iterator* t, std.co._Node* _Pnode, std.TreeContainer* _Plist)
+	internal static unsafe std.TreeContainer.const_iterator* InitTreeConstIterator(std.TreeContainer.const_iterator* t, std.TreeNodeBase._Node* _Pnode, std.TreeContainer* _Plist)
 	{
-		InitTreeIteratorBase((std.dc*)t);
-		*(std.co._Nodeptr*)((byte*)t + 4) = _Pnode;
+		InitTreeIteratorBase((std.TreeIteratorBase*)t);
+		*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4) = _Pnode;
 		// A null container is reported, but the node pointer has already been stored.
 		if (_Plist == null)
 		{
@@ -1707,7 +1707,7 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		std.TreeValue* result = GetTreeNodeValue(*(std.co._Nodeptr*)((byte*)t + 4));
+		std.TreeValue* result = GetTreeNodeValue(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4));
 		return result;
 	}
 
@@ -1725,40 +1725,40 @@ internal partial class Module1
 			_invalid_parameter_noinfo();
 		}
 		// Advancing from end is rejected.
-		if (*GetTreeNodeIsNil(*(std.co._Nodeptr*)((byte*)t + 4)) != 0)
+		if (*GetTreeNodeIsNil(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4)) != 0)
 		{
 			_invalid_parameter_noinfo();
 		}
-		else if (*GetTreeNodeIsNil(*GetTreeNodeRight(*(std.co._Nodeptr*)((byte*)t + 4))) == 0)
+		else if (*GetTreeNodeIsNil(*GetTreeNodeRight(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4))) == 0)
 		{
-			*(std.co._Nodeptr*)((byte*)t + 4) = FindTreeMaxNode(*GetTreeNodeRight(*(std.co._Nodeptr*)((byte*)t + 4)));
+			*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4) = FindTreeMaxNode(*GetTreeNodeRight(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4)));
 		}
 		else
 		{
-			std.co._Node* ptr;
+			std.TreeNodeBase._Node* ptr;
 			// With no right subtree, the walk climbs while the node is its parent's right child.
 			// The first parent reached another way is the successor, or the head when the walk
 			// passes the last element.
 			while (true)
 			{
-				ptr = *GetTreeNodeParent(*(std.co._Nodeptr*)((byte*)t + 4));
-				if (*GetTreeNodeIsNil(ptr) != 0 || *(std.co._Nodeptr*)((byte*)t + 4) != (std.co._Node*)*GetTreeNodeRight(ptr))
+				ptr = *GetTreeNodeParent(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4));
+				if (*GetTreeNodeIsNil(ptr) != 0 || *(std.TreeNodeBase._Nodeptr*)((byte*)t + 4) != (std.TreeNodeBase._Node*)*GetTreeNodeRight(ptr))
 				{
 					break;
 				}
-				*(std.co._Nodeptr*)((byte*)t + 4) = ptr;
+				*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4) = ptr;
 			}
-			*(std.co._Nodeptr*)((byte*)t + 4) = ptr;
+			*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4) = ptr;
 		}
 	}
 
-	internal static unsafe std.dc* InitTreeIteratorBase(std.dc* t)
+	internal static unsafe std.TreeIteratorBase* InitTreeIteratorBase(std.TreeIteratorBase* t)
 	{
-		InitTreeIteratorBaseAux((std.dd*)t);
+		InitTreeIteratorBaseAux((std.TreeIteratorBaseAux*)t);
 		return t;
 	}
 
-	internal static unsafe std.dd* InitTreeIteratorBaseAux(std.dd* t)
+	internal static unsafe std.TreeIteratorBaseAux* InitTreeIteratorBaseAux(std.TreeIteratorBaseAux* t)
 	{
 		InitIteratorAux((std._Iterator_base_aux*)t);
 		return t;
@@ -1767,13 +1767,13 @@ internal partial class Module1
 	internal static unsafe void ClearTreeContainer(std.TreeContainer* t)
 	{
 		EraseTreeSubtree(t, *GetTreeRootLink(t));
-		*GetTreeRootLink(t) = *(std.co._Nodeptr*)((byte*)t + 24);
+		*GetTreeRootLink(t) = *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24);
 		*(int*)((byte*)t + 28) = 0;
-		*GetTreeHeadLink(t) = *(std.co._Nodeptr*)((byte*)t + 24);
-		*GetTreeRightmostLink(t) = *(std.co._Nodeptr*)((byte*)t + 24);
+		*GetTreeHeadLink(t) = *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24);
+		*GetTreeRightmostLink(t) = *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24);
 	}
 
-	internal static unsafe uint GetTreeMaxCount(std.NativeStructBeta* t)
+	internal static unsafe uint GetTreeMaxCount(std.TreeAllocator* t)
 	{
 		// Maximum element count for 8-byte-wide nodes under a 32-bit size: 536870911 is
 		// 0x1FFFFFFF. The check against 0 keeps the result at 1 or more.
@@ -1791,9 +1791,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.co._Node* AllocateTreeNode(std.cz* t, uint _Count)
+	internal static unsafe std.TreeNodeBase._Node* AllocateTreeNode(std.TreeNodeAllocator* t, uint _Count)
 	{
-		std.co._Node* result = AllocateTreeNodes(_Count, 0);
+		std.TreeNodeBase._Node* result = AllocateTreeNodes(_Count, 0);
 		return result;
 	}
 
@@ -1805,47 +1805,47 @@ internal partial class Module1
 		}
 		// Stepping back from end moves to the rightmost node, using the head's right link. On an
 		// empty tree this is still the head, and that case is rejected.
-		if (*GetTreeNodeIsNil(*(std.co._Nodeptr*)((byte*)t + 4)) != 0)
+		if (*GetTreeNodeIsNil(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4)) != 0)
 		{
-			*(std.co._Nodeptr*)((byte*)t + 4) = *GetTreeNodeRight(*(std.co._Nodeptr*)((byte*)t + 4));
-			if (*GetTreeNodeIsNil(*(std.co._Nodeptr*)((byte*)t + 4)) != 0)
+			*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4) = *GetTreeNodeRight(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4));
+			if (*GetTreeNodeIsNil(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4)) != 0)
 			{
 				_invalid_parameter_noinfo();
 			}
 		}
-		else if (*GetTreeNodeIsNil(*GetTreeNodeLeft(*(std.co._Nodeptr*)((byte*)t + 4))) == 0)
+		else if (*GetTreeNodeIsNil(*GetTreeNodeLeft(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4))) == 0)
 		{
-			*(std.co._Nodeptr*)((byte*)t + 4) = FindTreeMinNode(*GetTreeNodeLeft(*(std.co._Nodeptr*)((byte*)t + 4)));
+			*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4) = FindTreeMinNode(*GetTreeNodeLeft(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4)));
 		}
 		else
 		{
-			std.co._Node* ptr;
+			std.TreeNodeBase._Node* ptr;
 			// With no left subtree, the walk climbs while the node is its parent's left child.
 			while (true)
 			{
-				ptr = *GetTreeNodeParent(*(std.co._Nodeptr*)((byte*)t + 4));
-				if (*GetTreeNodeIsNil(ptr) != 0 || *(std.co._Nodeptr*)((byte*)t + 4) != (std.co._Node*)*GetTreeNodeLeft(ptr))
+				ptr = *GetTreeNodeParent(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4));
+				if (*GetTreeNodeIsNil(ptr) != 0 || *(std.TreeNodeBase._Nodeptr*)((byte*)t + 4) != (std.TreeNodeBase._Node*)*GetTreeNodeLeft(ptr))
 				{
 					break;
 				}
-				*(std.co._Nodeptr*)((byte*)t + 4) = ptr;
+				*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4) = ptr;
 			}
 			// Reaching the head here means the iterator was already at the first element, which is
 			// rejected.
-			if (*GetTreeNodeIsNil(*(std.co._Nodeptr*)((byte*)t + 4)) != 0)
+			if (*GetTreeNodeIsNil(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4)) != 0)
 			{
 				_invalid_parameter_noinfo();
 			}
 			else
 			{
-				*(std.co._Nodeptr*)((byte*)t + 4) = ptr;
+				*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4) = ptr;
 			}
 		}
 	}
 
-	internal static unsafe void EraseTreeSubtree(std.TreeContainer* t, std.co._Node* _Rootnode)
+	internal static unsafe void EraseTreeSubtree(std.TreeContainer* t, std.TreeNodeBase._Node* _Rootnode)
 	{
-		std.co._Node* ptr = _Rootnode;
+		std.TreeNodeBase._Node* ptr = _Rootnode;
 		// The right subtree is freed recursively, and the walk then continues down the left spine
 		// in a loop. Recursion depth therefore follows right links only.
 		while (*GetTreeNodeIsNil(ptr) == 0)
@@ -1853,24 +1853,24 @@ internal partial class Module1
 			EraseTreeSubtree(t, *GetTreeNodeRight(ptr));
 			ptr = *GetTreeNodeLeft(ptr);
 			// The left child is read before the node is freed.
-			DestroyTreeNode((std.cz*)((byte*)t + 12), _Rootnode);
-			DeallocateTreeNode((std.cz*)((byte*)t + 12), _Rootnode, 1u);
+			DestroyTreeNode((std.TreeNodeAllocator*)((byte*)t + 12), _Rootnode);
+			DeallocateTreeNode((std.TreeNodeAllocator*)((byte*)t + 12), _Rootnode, 1u);
 			_Rootnode = ptr;
 		}
 	}
 
-	internal static unsafe void ConstructNodePointer(std.db* t, std.co._Nodeptr* _Ptr, std.co._Nodeptr* _Val)
+	internal static unsafe void ConstructNodePointer(std.TreeNodePointerAllocator* t, std.TreeNodeBase._Nodeptr* _Ptr, std.TreeNodeBase._Nodeptr* _Val)
 	{
 		AssignNodePointer(_Ptr, _Val);
 	}
 
-	internal static unsafe std._Aux_cont* AllocateAuxCont(std.da* t, uint _Count)
+	internal static unsafe std._Aux_cont* AllocateAuxCont(std.AuxContAllocator* t, uint _Count)
 	{
 		std._Aux_cont* result = AllocateAuxConts(_Count, 0);
 		return result;
 	}
 
-	internal static unsafe std.TreeValue* CopyTreeValue(std.TreeValue* t, std.de* _Right)
+	internal static unsafe std.TreeValue* CopyTreeValue(std.TreeValue* t, std.TreeValuePair* _Right)
 	{
 		*(int*)t = *(int*)_Right;
 		*(int*)((byte*)t + 4) = *(int*)((byte*)_Right + 4);
@@ -1887,48 +1887,48 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void DestroyTreeNodeValue(std.co._Node* _Ptr)
+	internal static unsafe void DestroyTreeNodeValue(std.TreeNodeBase._Node* _Ptr)
 	{
 	}
 
-	internal static unsafe void DestroyNodePointerValue(std.co._Nodeptr* _Ptr)
+	internal static unsafe void DestroyNodePointerValue(std.TreeNodeBase._Nodeptr* _Ptr)
 	{
 	}
 
-	internal static unsafe std.db* InitNodePointerAllocator(std.db* t, std.NativeStructBeta* __unnamed000)
+	internal static unsafe std.TreeNodePointerAllocator* InitNodePointerAllocator(std.TreeNodePointerAllocator* t, std.TreeAllocator* __unnamed000)
 	{
 		return t;
 	}
 
-	internal static unsafe std.cz* InitTreeNodeAllocator(std.cz* t, std.NativeStructBeta* __unnamed000)
+	internal static unsafe std.TreeNodeAllocator* InitTreeNodeAllocator(std.TreeNodeAllocator* t, std.TreeAllocator* __unnamed000)
 	{
 		return t;
 	}
 
-	internal static unsafe void AssignNodePointer(std.co._Nodeptr* _Ptr, std.co._Nodeptr* _Val)
+	internal static unsafe void AssignNodePointer(std.TreeNodeBase._Nodeptr* _Ptr, std.TreeNodeBase._Nodeptr* _Val)
 	{
-		std.co._Nodeptr* ptr;
+		std.TreeNodeBase._Nodeptr* ptr;
 		void* where = (void*)_Ptr;
-		ptr = (std.co._Nodeptr*)@new(4u, where);
+		ptr = (std.TreeNodeBase._Nodeptr*)@new(4u, where);
 		if (ptr != null)
 		{
 			*(int*)ptr = *(int*)_Val;
 		}
 	}
 
-	internal static unsafe std.da* InitAuxContAllocator(std.da* t, std.NativeStructBeta* __unnamed000)
+	internal static unsafe std.AuxContAllocator* InitAuxContAllocator(std.AuxContAllocator* t, std.TreeAllocator* __unnamed000)
 	{
 		return t;
 	}
 
-	internal static unsafe std.de* InitTreeValuePair(std.de* t, int* _Val1, MemoryManager** _Val2)
+	internal static unsafe std.TreeValuePair* InitTreeValuePair(std.TreeValuePair* t, int* _Val1, MemoryManager** _Val2)
 	{
 		*(int*)t = *_Val1;
 		*(int*)((byte*)t + 4) = *(int*)_Val2;
 		return t;
 	}
 
-	internal static unsafe void DestroySetOuter(std.ee* t)
+	internal static unsafe void DestroySetOuter(std.BufferMap* t)
 	{
 		DestroySetContainer((std.SetContainer*)t);
 	}
@@ -1942,7 +1942,7 @@ internal partial class Module1
 
 	internal static unsafe std.SetContainer.iterator* EndSetIterator(std.SetContainer* t, std.SetContainer.iterator* __unnamed001)
 	{
-		MakeSetIterator(__unnamed001, *(std.eo._Nodeptr*)((byte*)t + 24), t);
+		MakeSetIterator(__unnamed001, *(std.SetNodeBase._Nodeptr*)((byte*)t + 24), t);
 		std.SetContainer.iterator* result = __unnamed001;
 		return result;
 	}
@@ -1952,15 +1952,15 @@ internal partial class Module1
 		// Same layout as the tree: head at offset 24, count at offset 28, and node fields at 0, 4,
 		// 8, 12, 20 and 21.
 		ClearSetSubtree(t, *GetSetHeadRightLink(t));
-		*GetSetHeadRightLink(t) = *(std.eo._Nodeptr*)((byte*)t + 24);
+		*GetSetHeadRightLink(t) = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
 		*(int*)((byte*)t + 28) = 0;
-		*GetSetHeadLink(t) = *(std.eo._Nodeptr*)((byte*)t + 24);
-		*GetSetRightmostLink(t) = *(std.eo._Nodeptr*)((byte*)t + 24);
+		*GetSetHeadLink(t) = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
+		*GetSetRightmostLink(t) = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
 	}
 
-	internal static unsafe std.eh* GetSetIteratorValue(std.SetContainer.iterator* t)
+	internal static unsafe std.SetValue* GetSetIteratorValue(std.SetContainer.iterator* t)
 	{
-		std.eh* result = GetSetIteratorTarget(t);
+		std.SetValue* result = GetSetIteratorTarget(t);
 		return result;
 	}
 
@@ -1986,64 +1986,64 @@ internal partial class Module1
 		return result != 0;
 	}
 
-	internal static unsafe void DestroySetMap(std.ei* t)
+	internal static unsafe void DestroySetMap(std.SetOuter* t)
 	{
-		DestroySetBase((std.en*)t);
+		DestroySetBase((std.SetBase*)t);
 	}
 
-	internal static unsafe void DestroyVectorOuter(std.em* t)
+	internal static unsafe void DestroyVectorOuter(std.VectorOuter* t)
 	{
-		DestroyVectorBase((std.fa*)t);
+		DestroyVectorBase((std.VectorBase*)t);
 	}
 
-	internal static unsafe void DestroySetBase(std.en* t)
+	internal static unsafe void DestroySetBase(std.SetBase* t)
 	{
-		DestroySetNodeBase((std.eo*)t);
+		DestroySetNodeBase((std.SetNodeBase*)t);
 	}
 
-	internal static unsafe void DestroySetNodeBase(std.eo* t)
+	internal static unsafe void DestroySetNodeBase(std.SetNodeBase* t)
 	{
-		DestroySetValueBase((std.ep*)t);
+		DestroySetValueBase((std.SetValueBase*)t);
 	}
 
-	internal static unsafe void DestroySetValueBase(std.ep* t)
+	internal static unsafe void DestroySetValueBase(std.SetValueBase* t)
 	{
-		DestroySetAuxBase((std.ex*)t);
+		DestroySetAuxBase((std.SetAuxBase*)t);
 	}
 
-	internal static unsafe sbyte* GetSetNodeColor(std.eo._Node* _Pnode)
+	internal static unsafe sbyte* GetSetNodeColor(std.SetNodeBase._Node* _Pnode)
 	{
 		sbyte* result = (sbyte*)_Pnode + 20;
 		return result;
 	}
 
-	internal static unsafe sbyte* GetSetNodeIsNil(std.eo._Node* _Pnode)
+	internal static unsafe sbyte* GetSetNodeIsNil(std.SetNodeBase._Node* _Pnode)
 	{
 		sbyte* result = (sbyte*)_Pnode + 21;
 		return result;
 	}
 
-	internal static unsafe int* GetSetNodeKeyPtr(std.eo._Node* _Pnode)
+	internal static unsafe int* GetSetNodeKeyPtr(std.SetNodeBase._Node* _Pnode)
 	{
 		int* result = GetSetNodeKey(GetSetNodeValueRef(_Pnode));
 		return result;
 	}
 
-	internal static unsafe std.eo._Nodeptr* GetSetNodeLeft(std.eo._Node* _Pnode)
+	internal static unsafe std.SetNodeBase._Nodeptr* GetSetNodeLeft(std.SetNodeBase._Node* _Pnode)
 	{
-		std.eo._Nodeptr* result = (std.eo._Nodeptr*)_Pnode;
+		std.SetNodeBase._Nodeptr* result = (std.SetNodeBase._Nodeptr*)_Pnode;
 		return result;
 	}
 
-	internal static unsafe std.eo._Nodeptr* GetSetNodeParent(std.eo._Node* _Pnode)
+	internal static unsafe std.SetNodeBase._Nodeptr* GetSetNodeParent(std.SetNodeBase._Node* _Pnode)
 	{
-		std.eo._Nodeptr* result = (std.eo._Nodeptr*)((byte*)_Pnode + 4);
+		std.SetNodeBase._Nodeptr* result = (std.SetNodeBase._Nodeptr*)((byte*)_Pnode + 4);
 		return result;
 	}
 
-	internal static unsafe std.eo._Nodeptr* GetSetNodeRight(std.eo._Node* _Pnode)
+	internal static unsafe std.SetNodeBase._Nodeptr* GetSetNodeRight(std.SetNodeBase._Node* _Pnode)
 	{
-		std.eo._Nodeptr* result = (std.eo._Nodeptr*)((byte*)_Pnode + 8);
+		std.SetNodeBase._Nodeptr* result = (std.SetNodeBase._Nodeptr*)((byte*)_Pnode + 8);
 		return result;
 	}
 
@@ -2054,30 +2054,30 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void ClearSetSubtree(std.SetContainer* t, std.eo._Node* _Rootnode)
+	internal static unsafe void ClearSetSubtree(std.SetContainer* t, std.SetNodeBase._Node* _Rootnode)
 	{
-		std.eo._Node* ptr = _Rootnode;
+		std.SetNodeBase._Node* ptr = _Rootnode;
 		// The right subtree is cleared recursively, and the loop then walks left, saving the child
 		// before each node is freed.
 		while (*GetSetNodeIsNil(ptr) == 0)
 		{
 			ClearSetSubtree(t, *GetSetNodeRight(ptr));
 			ptr = *GetSetNodeLeft(ptr);
-			DestroySetNode((std.ey*)((byte*)t + 12), _Rootnode);
-			DeallocateSetNode((std.ey*)((byte*)t + 12), _Rootnode, 1u);
+			DestroySetNode((std.SetNodeAllocator*)((byte*)t + 12), _Rootnode);
+			DeallocateSetNode((std.SetNodeAllocator*)((byte*)t + 12), _Rootnode, 1u);
 			_Rootnode = ptr;
 		}
 	}
 
-	internal static unsafe std.eo._Nodeptr* GetSetHeadLink(std.SetContainer* t)
+	internal static unsafe std.SetNodeBase._Nodeptr* GetSetHeadLink(std.SetContainer* t)
 	{
-		std.eo._Nodeptr* result = GetSetNodeLeft(*(std.eo._Nodeptr*)((byte*)t + 24));
+		std.SetNodeBase._Nodeptr* result = GetSetNodeLeft(*(std.SetNodeBase._Nodeptr*)((byte*)t + 24));
 		return result;
 	}
 
-	internal static unsafe void EraseSetNodeLeft(std.SetContainer* t, std.eo._Node* _Wherenode)
+	internal static unsafe void EraseSetNodeLeft(std.SetContainer* t, std.SetNodeBase._Node* _Wherenode)
 	{
-		std.eo._Node* ptr = *GetSetNodeRight(_Wherenode);
+		std.SetNodeBase._Node* ptr = *GetSetNodeRight(_Wherenode);
 		*GetSetNodeRight(_Wherenode) = *GetSetNodeLeft(ptr);
 		if (*GetSetNodeIsNil(*GetSetNodeLeft(ptr)) == 0)
 		{
@@ -2100,41 +2100,41 @@ internal partial class Module1
 		*GetSetNodeParent(_Wherenode) = ptr;
 	}
 
-	internal static unsafe std.eo._Node* FindSetMinNode(std.eo._Node* _Pnode)
+	internal static unsafe std.SetNodeBase._Node* FindSetMinNode(std.SetNodeBase._Node* _Pnode)
 	{
 		while (*GetSetNodeIsNil(*GetSetNodeRight(_Pnode)) == 0)
 		{
 			_Pnode = *GetSetNodeRight(_Pnode);
 		}
-		std.eo._Node* result = _Pnode;
+		std.SetNodeBase._Node* result = _Pnode;
 		return result;
 	}
 
-	internal static unsafe std.eo._Node* FindSetMaxNode(std.eo._Node* _Pnode)
+	internal static unsafe std.SetNodeBase._Node* FindSetMaxNode(std.SetNodeBase._Node* _Pnode)
 	{
 		while (*GetSetNodeIsNil(*GetSetNodeLeft(_Pnode)) == 0)
 		{
 			_Pnode = *GetSetNodeLeft(_Pnode);
 		}
-		std.eo._Node* result = _Pnode;
+		std.SetNodeBase._Node* result = _Pnode;
 		return result;
 	}
 
-	internal static unsafe std.eo._Nodeptr* GetSetRightmostLink(std.SetContainer* t)
+	internal static unsafe std.SetNodeBase._Nodeptr* GetSetRightmostLink(std.SetContainer* t)
 	{
-		std.eo._Nodeptr* result = GetSetNodeRight(*(std.eo._Nodeptr*)((byte*)t + 24));
+		std.SetNodeBase._Nodeptr* result = GetSetNodeRight(*(std.SetNodeBase._Nodeptr*)((byte*)t + 24));
 		return result;
 	}
 
-	internal static unsafe std.eo._Nodeptr* GetSetHeadRightLink(std.SetContainer* t)
+	internal static unsafe std.SetNodeBase._Nodeptr* GetSetHeadRightLink(std.SetContainer* t)
 	{
-		std.eo._Nodeptr* result = GetSetNodeParent(*(std.eo._Nodeptr*)((byte*)t + 24));
+		std.SetNodeBase._Nodeptr* result = GetSetNodeParent(*(std.SetNodeBase._Nodeptr*)((byte*)t + 24));
 		return result;
 	}
 
-	internal static unsafe void EraseSetNodeRight(std.SetContainer* t, std.eo._Node* _Wherenode)
+	internal static unsafe void EraseSetNodeRight(std.SetContainer* t, std.SetNodeBase._Node* _Wherenode)
 	{
-		std.eo._Node* ptr = *GetSetNodeLeft(_Wherenode);
+		std.SetNodeBase._Node* ptr = *GetSetNodeLeft(_Wherenode);
 		*GetSetNodeLeft(_Wherenode) = *GetSetNodeRight(ptr);
 		if (*GetSetNodeIsNil(*GetSetNodeRight(ptr)) == 0)
 		{
@@ -2157,47 +2157,47 @@ internal partial class Module1
 		*GetSetNodeParent(_Wherenode) = ptr;
 	}
 
-	internal static unsafe int* GetSetNodeKey(std.eh* _Val)
+	internal static unsafe int* GetSetNodeKey(std.SetValue* _Val)
 	{
 		int* result = (int*)_Val;
 		return result;
 	}
 
-	internal static unsafe std.NativeStructDelta* InitSetAllocator(std.NativeStructDelta* t)
+	internal static unsafe std.SetAllocator* InitSetAllocator(std.SetAllocator* t)
 	{
 		return t;
 	}
 
-	internal static unsafe void DeallocateSetNode(std.ey* t, std.eo._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateSetNode(std.SetNodeAllocator* t, std.SetNodeBase._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe void DestroySetNode(std.ey* t, std.eo._Node* _Ptr)
+	internal static unsafe void DestroySetNode(std.SetNodeAllocator* t, std.SetNodeBase._Node* _Ptr)
 	{
 		DestroySetNodeValue(_Ptr);
 	}
 
-	internal static unsafe std.NativeStructGamma* InitVectorAllocator(std.NativeStructGamma* t)
+	internal static unsafe std.VectorAllocator* InitVectorAllocator(std.VectorAllocator* t)
 	{
 		return t;
 	}
 
 	[SpecialName]
-	internal static unsafe std.NativeStructGamma* InitVectorAllocator(std.NativeStructGamma* t, std.NativeStructGamma* __unnamed001)
+	internal static unsafe std.VectorAllocator* InitVectorAllocator(std.VectorAllocator* t, std.VectorAllocator* __unnamed001)
 	{
 		return t;
 	}
 
-	internal static unsafe std.SetContainer.iterator* MakeSetIterator(std.SetContainer.iterator* t, std.eo._Node* _Pnode, std.SetContainer* _Plist)
+	internal static unsafe std.SetContainer.iterator* MakeSetIterator(std.SetContainer.iterator* t, std.SetNodeBase._Node* _Pnode, std.SetContainer* _Plist)
 	{
 		InitSetConstIterator((std.SetContainer.const_iterator*)t, _Pnode, _Plist);
 		return t;
 	}
 
-	internal static unsafe std.eh* GetSetIteratorTarget(std.SetContainer.iterator* t)
+	internal static unsafe std.SetValue* GetSetIteratorTarget(std.SetContainer.iterator* t)
 	{
-		std.eh* result = GetSetConstIteratorValue((std.SetContainer.const_iterator*)t);
+		std.SetValue* result = GetSetConstIteratorValue((std.SetContainer.const_iterator*)t);
 		return result;
 	}
 
@@ -2234,9 +2234,9 @@ internal partial class Module1
 		return result != 0;
 	}
 
-	internal static unsafe std.eo._Node* GetSetConstIteratorNode(std.SetContainer.const_iterator* t)
+	internal static unsafe std.SetNodeBase._Node* GetSetConstIteratorNode(std.SetContainer.const_iterator* t)
 	{
-		std.eo._Node* result = *(std.eo._Nodeptr*)((byte*)t + 4);
+		std.SetNodeBase._Node* result = *(std.SetNodeBase._Nodeptr*)((byte*)t + 4);
 		return result;
 	}
 
@@ -2307,7 +2307,7 @@ internal partial class Module1
 			}
 			else
 			{
-				*(int*)((byte*)t + 12) = (int)AllocateVectorStorage((std.NativeStructGamma*)((byte*)t + 8), _Capacity);
+				*(int*)((byte*)t + 12) = (int)AllocateVectorStorage((std.VectorAllocator*)((byte*)t + 8), _Capacity);
 				*(int*)((byte*)t + 16) = *(int*)((byte*)t + 12);
 				*(int*)((byte*)t + 20) = *(int*)((byte*)t + 12) + (int)_Capacity * 4;
 			}
@@ -2323,7 +2323,7 @@ internal partial class Module1
 			// Elements are destroyed up to last, but the storage size passed on is measured to the
 			// storage end.
 			DestroyVectorElements(t, (int*)(*(int*)((byte*)t + 12)), (int*)(*(int*)((byte*)t + 16)));
-			DeallocateVector((std.NativeStructGamma*)((byte*)t + 8), (int*)(*(int*)((byte*)t + 12)), (uint)(*(int*)((byte*)t + 20) - *(int*)((byte*)t + 12) >> 2));
+			DeallocateVector((std.VectorAllocator*)((byte*)t + 8), (int*)(*(int*)((byte*)t + 12)), (uint)(*(int*)((byte*)t + 20) - *(int*)((byte*)t + 12) >> 2));
 		}
 		*(int*)((byte*)t + 12) = 0;
 		*(int*)((byte*)t + 16) = 0;
@@ -2332,42 +2332,42 @@ internal partial class Module1
 
 	internal static unsafe int* UninitVectorRange(std.VectorContainer* t, int* _Ptr, uint _Count, int* _Val)
 	{
-		UninitFill(_Ptr, _Count, _Val, (std.NativeStructGamma*)((byte*)t + 8));
+		UninitFill(_Ptr, _Count, _Val, (std.VectorAllocator*)((byte*)t + 8));
 		// Returns the address just past the filled range. For example, _Ptr 0x100 and count 3 give
 		// 0x10C.
 		int* result = (int*)((byte*)_Ptr + (int)(_Count * 4u));
 		return result;
 	}
 
-	internal static unsafe std.eh* GetSetNodeValueRef(std.eo._Node* _Pnode)
+	internal static unsafe std.SetValue* GetSetNodeValueRef(std.SetNodeBase._Node* _Pnode)
 	{
-		std.eh* result = (std.eh*)((byte*)_Pnode + 12);
+		std.SetValue* result = (std.SetValue*)((byte*)_Pnode + 12);
 		return result;
 	}
 
 	internal static unsafe uint GetSetMaxSize(std.SetContainer* t)
 	{
-		uint result = GetMaxNodeCount((std.NativeStructDelta*)((byte*)t + 20));
+		uint result = GetMaxNodeCount((std.SetAllocator*)((byte*)t + 20));
 		return result;
 	}
 
 	internal static unsafe void InitSetContainer(std.SetContainer* t)
 	{
 		*(int*)((byte*)t + 24) = (int)BuySetHeadNode(t);
-		*GetSetNodeIsNil(*(std.eo._Nodeptr*)((byte*)t + 24)) = 1;
-		*GetSetHeadRightLink(t) = *(std.eo._Nodeptr*)((byte*)t + 24);
-		*GetSetHeadLink(t) = *(std.eo._Nodeptr*)((byte*)t + 24);
-		*GetSetRightmostLink(t) = *(std.eo._Nodeptr*)((byte*)t + 24);
+		*GetSetNodeIsNil(*(std.SetNodeBase._Nodeptr*)((byte*)t + 24)) = 1;
+		*GetSetHeadRightLink(t) = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
+		*GetSetHeadLink(t) = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
+		*GetSetRightmostLink(t) = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
 		*(int*)((byte*)t + 28) = 0;
 	}
 
-	internal static unsafe std.eo._Node* LowerBoundSetNode(std.SetContainer* t, int* _Keyval)
+	internal static unsafe std.SetNodeBase._Node* LowerBoundSetNode(std.SetContainer* t, int* _Keyval)
 	{
-		std.eo._Node* ptr = *GetSetHeadRightLink(t);
-		std.eo._Node* ptr2 = *(std.eo._Nodeptr*)((byte*)t + 24);
+		std.SetNodeBase._Node* ptr = *GetSetHeadRightLink(t);
+		std.SetNodeBase._Node* ptr2 = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
 		while (*GetSetNodeIsNil(ptr) == 0)
 		{
-			if (CompareKeysLess((std.ch*)((byte*)t + 8), GetSetNodeKeyPtr(ptr), _Keyval))
+			if (CompareKeysLess((std.KeyLess*)((byte*)t + 8), GetSetNodeKeyPtr(ptr), _Keyval))
 			{
 				ptr = *GetSetNodeRight(ptr);
 				continue;
@@ -2375,36 +2375,36 @@ internal partial class Module1
 			ptr2 = ptr;
 			ptr = *GetSetNodeLeft(ptr);
 		}
-		std.eo._Node* result = ptr2;
+		std.SetNodeBase._Node* result = ptr2;
 		return result;
 	}
 
 	[SpecialName]
-	internal static unsafe std.NativeStructDelta* InitSetAllocator(std.NativeStructDelta* t, std.NativeStructDelta* _Other)
+	internal static unsafe std.SetAllocator* InitSetAllocator(std.SetAllocator* t, std.SetAllocator* _Other)
 	{
 		return t;
 	}
 
-	internal static unsafe void DestroySetNodePointer(std.fb* t, std.eo._Nodeptr* _Ptr)
+	internal static unsafe void DestroySetNodePointer(std.SetNodePointerAllocator* t, std.SetNodeBase._Nodeptr* _Ptr)
 	{
 		DestroySetNodePointerValue(_Ptr);
 	}
 
-	internal static unsafe void DeallocateVector(std.NativeStructGamma* t, int* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateVector(std.VectorAllocator* t, int* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe int* AllocateVectorStorage(std.NativeStructGamma* t, uint _Count)
+	internal static unsafe int* AllocateVectorStorage(std.VectorAllocator* t, uint _Count)
 	{
 		int* result = AllocateInts(_Count, 0);
 		return result;
 	}
 
-	internal static unsafe std.SetContainer.const_iterator* InitSetConstIterator(std.SetContainer.const_iterator* t, std.eo._Node* _Pnode, std.SetContainer* _Plist)
+	internal static unsafe std.SetContainer.const_iterator* InitSetConstIterator(std.SetContainer.const_iterator* t, std.SetNodeBase._Node* _Pnode, std.SetContainer* _Plist)
 	{
-		InitSetIteratorBase((std.fc*)t);
-		*(std.eo._Nodeptr*)((byte*)t + 4) = _Pnode;
+		InitSetIteratorBase((std.SetIteratorBase*)t);
+		*(std.SetNodeBase._Nodeptr*)((byte*)t + 4) = _Pnode;
 		if (_Plist == null)
 		{
 			_invalid_parameter_noinfo();
@@ -2413,7 +2413,7 @@ internal partial class Module1
 		return t;
 	}
 
-	internal static unsafe std.eh* GetSetConstIteratorValue(std.SetContainer.const_iterator* t)
+	internal static unsafe std.SetValue* GetSetConstIteratorValue(std.SetContainer.const_iterator* t)
 	{
 		if (!IsIteratorValid((std._Iterator_base_aux*)t))
 		{
@@ -2423,7 +2423,7 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		std.eh* result = GetSetNodeValueRef(*(std.eo._Nodeptr*)((byte*)t + 4));
+		std.SetValue* result = GetSetNodeValueRef(*(std.SetNodeBase._Nodeptr*)((byte*)t + 4));
 		return result;
 	}
 
@@ -2440,27 +2440,27 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		if (*GetSetNodeIsNil(*(std.eo._Nodeptr*)((byte*)t + 4)) != 0)
+		if (*GetSetNodeIsNil(*(std.SetNodeBase._Nodeptr*)((byte*)t + 4)) != 0)
 		{
 			_invalid_parameter_noinfo();
 		}
-		else if (*GetSetNodeIsNil(*GetSetNodeRight(*(std.eo._Nodeptr*)((byte*)t + 4))) == 0)
+		else if (*GetSetNodeIsNil(*GetSetNodeRight(*(std.SetNodeBase._Nodeptr*)((byte*)t + 4))) == 0)
 		{
-			*(std.eo._Nodeptr*)((byte*)t + 4) = FindSetMaxNode(*GetSetNodeRight(*(std.eo._Nodeptr*)((byte*)t + 4)));
+			*(std.SetNodeBase._Nodeptr*)((byte*)t + 4) = FindSetMaxNode(*GetSetNodeRight(*(std.SetNodeBase._Nodeptr*)((byte*)t + 4)));
 		}
 		else
 		{
-			std.eo._Node* ptr;
+			std.SetNodeBase._Node* ptr;
 			while (true)
 			{
-				ptr = *GetSetNodeParent(*(std.eo._Nodeptr*)((byte*)t + 4));
-				if (*GetSetNodeIsNil(ptr) != 0 || *(std.eo._Nodeptr*)((byte*)t + 4) != (std.eo._Node*)*GetSetNodeRight(ptr))
+				ptr = *GetSetNodeParent(*(std.SetNodeBase._Nodeptr*)((byte*)t + 4));
+				if (*GetSetNodeIsNil(ptr) != 0 || *(std.SetNodeBase._Nodeptr*)((byte*)t + 4) != (std.SetNodeBase._Node*)*GetSetNodeRight(ptr))
 				{
 					break;
 				}
-				*(std.eo._Nodeptr*)((byte*)t + 4) = ptr;
+				*(std.SetNodeBase._Nodeptr*)((byte*)t + 4) = ptr;
 			}
-			*(std.eo._Nodeptr*)((byte*)t + 4) = ptr;
+			*(std.SetNodeBase._Nodeptr*)((byte*)t + 4) = ptr;
 		}
 	}
 
@@ -2473,18 +2473,18 @@ internal partial class Module1
 
 	internal static unsafe uint GetVectorMaxSize(std.VectorContainer* t)
 	{
-		uint result = GetMaxVectorSize((std.NativeStructGamma*)((byte*)t + 8));
+		uint result = GetMaxVectorSize((std.VectorAllocator*)((byte*)t + 8));
 		return result;
 	}
 
 	internal static unsafe void DestroyVectorElements(std.VectorContainer* t, int* _First, int* _Last)
 	{
-		DestroyRange(_First, _Last, (std.NativeStructGamma*)((byte*)t + 8));
+		DestroyRange(_First, _Last, (std.VectorAllocator*)((byte*)t + 8));
 	}
 
 	internal static unsafe std.VectorIterator* InitVectorIterator(std.VectorIterator* t, int* _Ptr, std._Container_base_aux* _Pvector)
 	{
-		InitVectorIteratorBase((std.fd*)t);
+		InitVectorIteratorBase((std.VectorIteratorBase*)t);
 		// The pointer must lie in [first, last] of the vector, compared as unsigned addresses.
 		// Equality with last is allowed as the end position.
 		if (_Pvector == null || (uint)(*(int*)((byte*)_Pvector + 12)) > (uint)_Ptr || (uint)_Ptr > (uint)(*(int*)((byte*)_Pvector + 16)))
@@ -2514,31 +2514,31 @@ internal partial class Module1
 		return t;
 	}
 
-	internal static unsafe std.fc* InitSetIteratorBase(std.fc* t)
+	internal static unsafe std.SetIteratorBase* InitSetIteratorBase(std.SetIteratorBase* t)
 	{
-		InitSetIteratorBaseAux((std.fe*)t);
+		InitSetIteratorBaseAux((std.SetIteratorBaseAux*)t);
 		return t;
 	}
 
-	internal static unsafe std.fd* InitVectorIteratorBase(std.fd* t)
+	internal static unsafe std.VectorIteratorBase* InitVectorIteratorBase(std.VectorIteratorBase* t)
 	{
-		InitVectorIteratorBaseAux((std.ff*)t);
+		InitVectorIteratorBaseAux((std.VectorIteratorBaseAux*)t);
 		return t;
 	}
 
-	internal static unsafe std.fe* InitSetIteratorBaseAux(std.fe* t)
-	{
-		InitIteratorAux((std._Iterator_base_aux*)t);
-		return t;
-	}
-
-	internal static unsafe std.ff* InitVectorIteratorBaseAux(std.ff* t)
+	internal static unsafe std.SetIteratorBaseAux* InitSetIteratorBaseAux(std.SetIteratorBaseAux* t)
 	{
 		InitIteratorAux((std._Iterator_base_aux*)t);
 		return t;
 	}
 
-	internal static unsafe uint GetMaxNodeCount(std.NativeStructDelta* t)
+	internal static unsafe std.VectorIteratorBaseAux* InitVectorIteratorBaseAux(std.VectorIteratorBaseAux* t)
+	{
+		InitIteratorAux((std._Iterator_base_aux*)t);
+		return t;
+	}
+
+	internal static unsafe uint GetMaxNodeCount(std.SetAllocator* t)
 	{
 		uint num = 536870911u;
 		uint num2;
@@ -2554,13 +2554,13 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.eo._Node* AllocateSetNode(std.ey* t, uint _Count)
+	internal static unsafe std.SetNodeBase._Node* AllocateSetNode(std.SetNodeAllocator* t, uint _Count)
 	{
-		std.eo._Node* result = AllocateSetNodes(_Count, 0);
+		std.SetNodeBase._Node* result = AllocateSetNodes(_Count, 0);
 		return result;
 	}
 
-	internal static unsafe uint GetMaxVectorSize(std.NativeStructGamma* t)
+	internal static unsafe uint GetMaxVectorSize(std.VectorAllocator* t)
 	{
 		// 1073741823 is 0x3FFFFFFF, the largest count of 4-byte ints whose byte size fits in 32
 		// bits.
@@ -2584,37 +2584,37 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		if (*GetSetNodeIsNil(*(std.eo._Nodeptr*)((byte*)t + 4)) != 0)
+		if (*GetSetNodeIsNil(*(std.SetNodeBase._Nodeptr*)((byte*)t + 4)) != 0)
 		{
-			*(std.eo._Nodeptr*)((byte*)t + 4) = *GetSetNodeRight(*(std.eo._Nodeptr*)((byte*)t + 4));
-			if (*GetSetNodeIsNil(*(std.eo._Nodeptr*)((byte*)t + 4)) != 0)
+			*(std.SetNodeBase._Nodeptr*)((byte*)t + 4) = *GetSetNodeRight(*(std.SetNodeBase._Nodeptr*)((byte*)t + 4));
+			if (*GetSetNodeIsNil(*(std.SetNodeBase._Nodeptr*)((byte*)t + 4)) != 0)
 			{
 				_invalid_parameter_noinfo();
 			}
 		}
-		else if (*GetSetNodeIsNil(*GetSetNodeLeft(*(std.eo._Nodeptr*)((byte*)t + 4))) == 0)
+		else if (*GetSetNodeIsNil(*GetSetNodeLeft(*(std.SetNodeBase._Nodeptr*)((byte*)t + 4))) == 0)
 		{
-			*(std.eo._Nodeptr*)((byte*)t + 4) = FindSetMinNode(*GetSetNodeLeft(*(std.eo._Nodeptr*)((byte*)t + 4)));
+			*(std.SetNodeBase._Nodeptr*)((byte*)t + 4) = FindSetMinNode(*GetSetNodeLeft(*(std.SetNodeBase._Nodeptr*)((byte*)t + 4)));
 		}
 		else
 		{
-			std.eo._Node* ptr;
+			std.SetNodeBase._Node* ptr;
 			while (true)
 			{
-				ptr = *GetSetNodeParent(*(std.eo._Nodeptr*)((byte*)t + 4));
-				if (*GetSetNodeIsNil(ptr) != 0 || *(std.eo._Nodeptr*)((byte*)t + 4) != (std.eo._Node*)*GetSetNodeLeft(ptr))
+				ptr = *GetSetNodeParent(*(std.SetNodeBase._Nodeptr*)((byte*)t + 4));
+				if (*GetSetNodeIsNil(ptr) != 0 || *(std.SetNodeBase._Nodeptr*)((byte*)t + 4) != (std.SetNodeBase._Node*)*GetSetNodeLeft(ptr))
 				{
 					break;
 				}
-				*(std.eo._Nodeptr*)((byte*)t + 4) = ptr;
+				*(std.SetNodeBase._Nodeptr*)((byte*)t + 4) = ptr;
 			}
-			if (*GetSetNodeIsNil(*(std.eo._Nodeptr*)((byte*)t + 4)) != 0)
+			if (*GetSetNodeIsNil(*(std.SetNodeBase._Nodeptr*)((byte*)t + 4)) != 0)
 			{
 				_invalid_parameter_noinfo();
 			}
 			else
 			{
-				*(std.eo._Nodeptr*)((byte*)t + 4) = ptr;
+				*(std.SetNodeBase._Nodeptr*)((byte*)t + 4) = ptr;
 			}
 		}
 	}
@@ -2626,7 +2626,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void ConstructSetNodePointer(std.fb* t, std.eo._Nodeptr* _Ptr, std.eo._Nodeptr* _Val)
+	internal static unsafe void ConstructSetNodePointer(std.SetNodePointerAllocator* t, std.SetNodeBase._Nodeptr* _Ptr, std.SetNodeBase._Nodeptr* _Val)
 	{
 		AssignSetNodePointer(_Ptr, _Val);
 	}
@@ -2648,7 +2648,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.eh* CopySetValue(std.eh* t, std.fg* _Right)
+	internal static unsafe std.SetValue* CopySetValue(std.SetValue* t, std.SetValuePair* _Right)
 	{
 		*(int*)t = *(int*)_Right;
 		*(int*)((byte*)t + 4) = *(int*)((byte*)_Right + 4);
@@ -2657,56 +2657,56 @@ internal partial class Module1
 
 	internal static unsafe int* CopyVectorRange(std.VectorContainer* t, std.VectorIterator _First, std.VectorIterator _Last, int* _Ptr)
 	{
-		int* result = UninitCopy(_First, _Last, _Ptr, (std.NativeStructGamma*)((byte*)t + 8));
+		int* result = UninitCopy(_First, _Last, _Ptr, (std.VectorAllocator*)((byte*)t + 8));
 		return result;
 	}
 
-	internal static unsafe void DestroySetNodeValue(std.eo._Node* _Ptr)
+	internal static unsafe void DestroySetNodeValue(std.SetNodeBase._Node* _Ptr)
 	{
 	}
 
-	internal static unsafe void DestroySetNodePointerValue(std.eo._Nodeptr* _Ptr)
+	internal static unsafe void DestroySetNodePointerValue(std.SetNodeBase._Nodeptr* _Ptr)
 	{
 	}
 
 	internal static unsafe int* MoveVectorRange(std.VectorContainer* t, int* _First, int* _Last, int* _Ptr)
 	{
-		int* result = UninitMove(_First, _Last, _Ptr, (std.NativeStructGamma*)((byte*)t + 8));
+		int* result = UninitMove(_First, _Last, _Ptr, (std.VectorAllocator*)((byte*)t + 8));
 		return result;
 	}
 
-	internal static unsafe std.da* InitVectorAuxAllocator(std.da* t, std.NativeStructGamma* __unnamed000)
+	internal static unsafe std.AuxContAllocator* InitVectorAuxAllocator(std.AuxContAllocator* t, std.VectorAllocator* __unnamed000)
 	{
 		return t;
 	}
 
-	internal static unsafe std.fb* InitSetNodePointerAllocator(std.fb* t, std.NativeStructDelta* __unnamed000)
+	internal static unsafe std.SetNodePointerAllocator* InitSetNodePointerAllocator(std.SetNodePointerAllocator* t, std.SetAllocator* __unnamed000)
 	{
 		return t;
 	}
 
-	internal static unsafe std.ey* InitSetNodeAllocator(std.ey* t, std.NativeStructDelta* __unnamed000)
+	internal static unsafe std.SetNodeAllocator* InitSetNodeAllocator(std.SetNodeAllocator* t, std.SetAllocator* __unnamed000)
 	{
 		return t;
 	}
 
-	internal static unsafe void AssignSetNodePointer(std.eo._Nodeptr* _Ptr, std.eo._Nodeptr* _Val)
+	internal static unsafe void AssignSetNodePointer(std.SetNodeBase._Nodeptr* _Ptr, std.SetNodeBase._Nodeptr* _Val)
 	{
-		std.eo._Nodeptr* ptr;
+		std.SetNodeBase._Nodeptr* ptr;
 		void* where = (void*)_Ptr;
-		ptr = (std.eo._Nodeptr*)@new(4u, where);
+		ptr = (std.SetNodeBase._Nodeptr*)@new(4u, where);
 		if (ptr != null)
 		{
 			*(int*)ptr = *(int*)_Val;
 		}
 	}
 
-	internal static unsafe std.da* InitSetAuxAllocator(std.da* t, std.NativeStructDelta* __unnamed000)
+	internal static unsafe std.AuxContAllocator* InitSetAuxAllocator(std.AuxContAllocator* t, std.SetAllocator* __unnamed000)
 	{
 		return t;
 	}
 
-	internal static unsafe std.fg* InitSetValuePair(std.fg* t, int* _Val1, MemoryBuffer** _Val2)
+	internal static unsafe std.SetValuePair* InitSetValuePair(std.SetValuePair* t, int* _Val1, MemoryBuffer** _Val2)
 	{
 		*(int*)t = *_Val1;
 		*(int*)((byte*)t + 4) = *(int*)_Val2;
@@ -2719,12 +2719,12 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void FillRangeScalar(int* _First, uint _Count, int* _Val, std.NativeStructGamma* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe void FillRangeScalar(int* _First, uint _Count, int* _Val, std.VectorAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		UncheckedFillCount(_First, _Count, _Val);
 	}
 
-	internal static unsafe void DestroyVectorRange(int* _First, int* _Last, std.NativeStructGamma* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+	internal static unsafe void DestroyVectorRange(int* _First, int* _Last, std.VectorAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
 	{
 	}
 
@@ -2770,7 +2770,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe int* CopyScalarRange(int* _First, int* _Last, int* _Dest, std.NativeStructGamma* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe int* CopyScalarRange(int* _First, int* _Last, int* _Dest, std.VectorAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		// The element count is found from the byte distance. The returned pointer is the end of
 		// the destination range, even when the count is 0.
@@ -2786,7 +2786,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe int* MoveRangeUndefined(int* _First, int* _Last, int* _Dest, std.NativeStructGamma* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe int* MoveRangeUndefined(int* _First, int* _Last, int* _Dest, std.VectorAllocator* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		int* result = UncheckedUninitCopy(_First, _Last, _Dest, _Al);
 		return result;
@@ -2840,7 +2840,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe int* UninitCopyScalar(int* _First, int* _Last, int* _Dest, std.NativeStructGamma* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe int* UninitCopyScalar(int* _First, int* _Last, int* _Dest, std.VectorAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		uint num = (uint)(int)((byte*)_Last - (byte*)_First >> 2);
 		int* result;

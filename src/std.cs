@@ -40,7 +40,7 @@ namespace std
 
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	[NativeCppClass]
-	internal struct co
+	internal struct TreeNodeBase
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 24)]
 		[NativeCppClass]
@@ -72,7 +72,7 @@ namespace std
 
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	[NativeCppClass]
-	internal struct eo
+	internal struct SetNodeBase
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 24)]
 		[NativeCppClass]
@@ -110,19 +110,19 @@ namespace std
 
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
-	internal struct de
+	internal struct TreeValuePair
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
-	internal struct eh
+	internal struct SetValue
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
-	internal struct fg
+	internal struct SetValuePair
 	{
 	}
 
@@ -205,145 +205,145 @@ namespace std
 
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	[NativeCppClass]
-	internal struct ci
+	internal struct CameraMap
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	[NativeCppClass]
-	internal struct cm
+	internal struct TreeOuter
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	[NativeCppClass]
-	internal struct cn
+	internal struct TreeBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	[NativeCppClass]
-	internal struct cp
+	internal struct TreeValueBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	[NativeCppClass]
-	internal struct cy
+	internal struct TreeAuxBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	[NativeCppClass]
-	internal struct ee
+	internal struct BufferMap
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	[NativeCppClass]
-	internal struct ei
+	internal struct SetOuter
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	[NativeCppClass]
-	internal struct en
+	internal struct SetBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	[NativeCppClass]
-	internal struct ep
+	internal struct SetValueBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	[NativeCppClass]
-	internal struct ex
+	internal struct SetAuxBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 24)]
 	[NativeCppClass]
-	internal struct em
+	internal struct VectorOuter
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 24)]
 	[NativeCppClass]
-	internal struct fa
+	internal struct VectorBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	[NativeCppClass]
-	internal struct dc
+	internal struct TreeIteratorBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	[NativeCppClass]
-	internal struct dd
+	internal struct TreeIteratorBaseAux
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	[NativeCppClass]
-	internal struct fc
+	internal struct SetIteratorBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	[NativeCppClass]
-	internal struct fd
+	internal struct VectorIteratorBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	[NativeCppClass]
-	internal struct fe
+	internal struct SetIteratorBaseAux
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	[NativeCppClass]
-	internal struct ff
+	internal struct VectorIteratorBaseAux
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	[NativeCppClass]
-	internal struct ch
+	internal struct KeyLess
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	[NativeCppClass]
-	internal struct cz
+	internal struct TreeNodeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	[NativeCppClass]
-	internal struct da
+	internal struct AuxContAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	[NativeCppClass]
-	internal struct db
+	internal struct TreeNodePointerAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	[NativeCppClass]
-	internal struct ey
+	internal struct SetNodeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	[NativeCppClass]
-	internal struct fb
+	internal struct SetNodePointerAllocator
 	{
 	}
 
@@ -355,19 +355,19 @@ namespace std
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	[NativeCppClass]
-	internal struct NativeStructBeta
+	internal struct TreeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	[NativeCppClass]
-	internal struct NativeStructGamma
+	internal struct VectorAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	[NativeCppClass]
-	internal struct NativeStructDelta
+	internal struct SetAllocator
 	{
 	}
 

@@ -21,7 +21,7 @@ public unsafe class RuntimeSupportTests
 
 	static void StartModule()
 	{
-		b.LanguageSupport languageSupport;
+		CrtImplementationDetails.LanguageSupport languageSupport;
 		Module1.AllocNativeHandle(&languageSupport);
 		try
 		{
@@ -81,7 +81,7 @@ public unsafe class RuntimeSupportTests
 		}
 		catch (TypeInitializationException e)
 		{
-			var load = (b.ModuleLoadException)e.InnerException;
+			var load = (CrtImplementationDetails.ModuleLoadException)e.InnerException;
 			Console.Write(load.Message + load.InnerException.GetType().Name + " " + load.NestedException.GetType().Name);
 		}
 	}
@@ -133,7 +133,7 @@ public unsafe class RuntimeSupportTests
 	[Fact]
 	public void HandleSlotKeepsItsTarget()
 	{
-		b.LanguageSupport slot;
+		CrtImplementationDetails.LanguageSupport slot;
 		Module1.AllocNativeHandle(&slot);
 		Module1.SetHandleTarget((HandleSlot*)&slot, "loading");
 		Assert.Equal("loading", Module1.GetHandleTarget((HandleSlot*)&slot));

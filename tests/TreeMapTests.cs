@@ -14,7 +14,7 @@ public unsafe class TreeMapTests
 	static byte* NewMap(bool set)
 	{
 		byte* map = (byte*)Module1.@new(32u);
-		std._Aux_cont* aux = Module1.AllocateAuxCont((std.da*)(map + 4), 1u);
+		std._Aux_cont* aux = Module1.AllocateAuxCont((std.AuxContAllocator*)(map + 4), 1u);
 		Module1.InitContainerAux(aux, (std._Container_base_aux*)map);
 		*(int*)map = (int)aux;
 		if (set)
@@ -160,11 +160,11 @@ public unsafe class TreeMapTests
 		byte* root = (byte*)*(int*)(Head(map) + 4);
 		if (set)
 		{
-			Module1.EraseSetNodeLeft((std.SetContainer*)map, (std.eo._Node*)root);
+			Module1.EraseSetNodeLeft((std.SetContainer*)map, (std.SetNodeBase._Node*)root);
 		}
 		else
 		{
-			Module1.EraseTreeNodeLeft((std.TreeContainer*)map, (std.co._Node*)root);
+			Module1.EraseTreeNodeLeft((std.TreeContainer*)map, (std.TreeNodeBase._Node*)root);
 		}
 		Assert.Equal(30, RootKey(map));
 		Assert.Equal(new[] { 10, 20, 30, 40 }, WalkForward(set, map));
@@ -173,11 +173,11 @@ public unsafe class TreeMapTests
 		byte* newRoot = (byte*)*(int*)(Head(map) + 4);
 		if (set)
 		{
-			Module1.EraseSetNodeRight((std.SetContainer*)map, (std.eo._Node*)newRoot);
+			Module1.EraseSetNodeRight((std.SetContainer*)map, (std.SetNodeBase._Node*)newRoot);
 		}
 		else
 		{
-			Module1.EraseTreeNodeRight((std.TreeContainer*)map, (std.co._Node*)newRoot);
+			Module1.EraseTreeNodeRight((std.TreeContainer*)map, (std.TreeNodeBase._Node*)newRoot);
 		}
 		Assert.Equal(20, RootKey(map));
 		Assert.Equal(new[] { 10, 20, 30, 40 }, WalkForward(set, map));
@@ -213,7 +213,7 @@ public unsafe class TreeMapTests
 		Assert.False(Module1.IsCameraManagerEmpty((CameraManager*)manager));
 		Module1.ClearTreeContainer((std.TreeContainer*)(manager + 24));
 		Assert.True(Module1.IsCameraManagerEmpty((CameraManager*)manager));
-		Module1.DestroyCameraMapTree((std.ci*)(manager + 24));
+		Module1.DestroyCameraMapTree((std.CameraMap*)(manager + 24));
 		Assert.Equal(0, *(int*)(manager + 24 + 24));
 
 		byte* memory = (byte*)Module1.@new(56u);
@@ -221,7 +221,7 @@ public unsafe class TreeMapTests
 		Buffer.MemoryCopy(buffers, memory, 32, 32);
 		Module1.InitContainerAux((std._Aux_cont*)*(int*)buffers, (std._Container_base_aux*)memory);
 		byte* vector = memory + 32;
-		std._Aux_cont* aux = Module1.AllocateAuxCont((std.da*)(vector + 4), 1u);
+		std._Aux_cont* aux = Module1.AllocateAuxCont((std.AuxContAllocator*)(vector + 4), 1u);
 		Module1.InitContainerAux(aux, (std._Container_base_aux*)vector);
 		*(int*)vector = (int)aux;
 		Assert.True(Module1.AllocateVector((std.VectorContainer*)vector, 4u));

@@ -7,7 +7,7 @@ public unsafe class VectorTests
 	static std.VectorContainer* NewVector(uint count, int value)
 	{
 		byte* vector = (byte*)Module1.@new(24u);
-		std._Aux_cont* aux = Module1.AllocateAuxCont((std.da*)(vector + 4), 1u);
+		std._Aux_cont* aux = Module1.AllocateAuxCont((std.AuxContAllocator*)(vector + 4), 1u);
 		Module1.InitContainerAux(aux, (std._Container_base_aux*)vector);
 		*(int*)vector = (int)aux;
 		if (Module1.AllocateVector((std.VectorContainer*)vector, count))
@@ -93,7 +93,7 @@ public unsafe class VectorTests
 		Assert.Equal(0u, Module1.GetVectorCapacity(vector));
 		Assert.Equal(0u, Module1.GetVectorSize(vector));
 		Assert.True(First(vector) == null);
-		Module1.DestroyVectorOuter((std.em*)vector);
+		Module1.DestroyVectorOuter((std.VectorOuter*)vector);
 	}
 
 	[Fact]

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
-namespace b
+namespace CrtImplementationDetails
 {
 	internal static class Progress
 	{
