@@ -85,7 +85,7 @@ internal partial class Module1
 		initState = CrtImplementationDetails.Progress.State.Completed;
 		if (ShouldRunNativeInit())
 		{
-			OnAppDomainInitFailed(t);
+			InitializeDefaultAppDomain(t);
 		}
 		if (HasNativeInit() && !nativeInitialized)
 		{
@@ -110,7 +110,7 @@ internal partial class Module1
 		_initatexit_app_domain();
 		unloadState = CrtImplementationDetails.Progress.State.Completed;
 		callbackDepth = 1;
-		OnUnloadRegistrationFailed(t);
+		RegisterDomainUnload(t);
 		moduleStarted = true;
 	}
 
@@ -294,7 +294,7 @@ internal partial class Module1
 		ClearSetContainer(t);
 		DeallocateSetNode((std.SetNodeAllocator*)((byte*)t + 12), (std.SetNodeBase._Node*)(*(int*)((byte*)t + 24)), 1u);
 		*(int*)((byte*)t + 24) = 0;
-		DestroySetMap((std.SetOuter*)t);
+		DestroySetOuter((std.SetOuter*)t);
 	}
 
 	internal static unsafe void DestroyTreeAuxBase(std.TreeAuxBase* t)
@@ -317,7 +317,7 @@ internal partial class Module1
 	{
 		// The vector at offset 32 is destroyed before the buffer map at offset 0.
 		DestroyVectorOuter((std.VectorOuter*)((byte*)t + 32));
-		DestroySetOuter((std.BufferMap*)t);
+		DestroyBufferMap((std.BufferMap*)t);
 	}
 
 	internal static void ThrowVectorTooLong()

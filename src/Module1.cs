@@ -732,14 +732,14 @@ internal partial class Module1
 		initState = CrtImplementationDetails.Progress.State.Uninitialized;
 	}
 
-	internal static unsafe void OnAppDomainInitFailed(CrtImplementationDetails.LanguageSupport* t)
+	internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* t)
 	{
 		SetHandleTarget((HandleSlot*)t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		RunInDefaultAppDomain();
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void OnUnloadRegistrationFailed(CrtImplementationDetails.LanguageSupport* t)
+	internal static unsafe void RegisterDomainUnload(CrtImplementationDetails.LanguageSupport* t)
 	{
 		SetHandleTarget((HandleSlot*)t, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterModuleUninitializer(new EventHandler(OnDomainUnload));
@@ -1033,7 +1033,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe ValueType GetLocalHandleTarget()
+	internal static unsafe ValueType GetLocalHandle()
 	{
 		if (localHandle != null)
 		{
@@ -1318,7 +1318,7 @@ internal partial class Module1
 	{
 		// The leftmost node is reached through the head node's left link. For an empty tree that
 		// link is the head itself, so begin equals end.
-		MakeTreeIterator(__unnamed001, *GetTreeHeadLink(t), t);
+		MakeTreeIterator(__unnamed001, *GetTreeLeftmostLink(t), t);
 		std.TreeContainer.iterator* result = __unnamed001;
 		return result;
 	}
@@ -1454,7 +1454,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.TreeNodeBase._Nodeptr* GetTreeHeadLink(std.TreeContainer* t)
+	internal static unsafe std.TreeNodeBase._Nodeptr* GetTreeLeftmostLink(std.TreeContainer* t)
 	{
 		// The head node's left link holds the leftmost node, its parent link holds the root, and
 		// its right link holds the rightmost node.
@@ -1462,7 +1462,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void EraseTreeNodeLeft(std.TreeContainer* t, std.TreeNodeBase._Node* _Wherenode)
+	internal static unsafe void RotateTreeLeft(std.TreeContainer* t, std.TreeNodeBase._Node* _Wherenode)
 	{
 		// Rotation around _Wherenode: its right child takes its place, and the child's left
 		// subtree moves across as _Wherenode's new right subtree.
@@ -1491,7 +1491,7 @@ internal partial class Module1
 		*GetTreeNodeParent(_Wherenode) = ptr;
 	}
 
-	internal static unsafe std.TreeNodeBase._Node* FindTreeMinNode(std.TreeNodeBase._Node* _Pnode)
+	internal static unsafe std.TreeNodeBase._Node* FindTreeMaxNode(std.TreeNodeBase._Node* _Pnode)
 	{
 		while (*GetTreeNodeIsNil(*GetTreeNodeRight(_Pnode)) == 0)
 		{
@@ -1501,7 +1501,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.TreeNodeBase._Node* FindTreeMaxNode(std.TreeNodeBase._Node* _Pnode)
+	internal static unsafe std.TreeNodeBase._Node* FindTreeMinNode(std.TreeNodeBase._Node* _Pnode)
 	{
 		while (*GetTreeNodeIsNil(*GetTreeNodeLeft(_Pnode)) == 0)
 		{
@@ -1523,7 +1523,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void EraseTreeNodeRight(std.TreeContainer* t, std.TreeNodeBase._Node* _Wherenode)
+	internal static unsafe void RotateTreeRight(std.TreeContainer* t, std.TreeNodeBase._Node* _Wherenode)
 	{
 		// Mirror of the left rotation: the left child is raised and its right subtree is handed
 		// across.
@@ -1647,7 +1647,7 @@ internal partial class Module1
 		*(int*)((byte*)t + 24) = (int)BuyTreeHeadNode(t);
 		*GetTreeNodeIsNil(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 24)) = 1;
 		*GetTreeRootLink(t) = *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24);
-		*GetTreeHeadLink(t) = *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24);
+		*GetTreeLeftmostLink(t) = *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24);
 		*GetTreeRightmostLink(t) = *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24);
 		*(int*)((byte*)t + 28) = 0;
 	}
@@ -1731,7 +1731,7 @@ internal partial class Module1
 		}
 		else if (*GetTreeNodeIsNil(*GetTreeNodeRight(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4))) == 0)
 		{
-			*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4) = FindTreeMaxNode(*GetTreeNodeRight(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4)));
+			*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4) = FindTreeMinNode(*GetTreeNodeRight(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4)));
 		}
 		else
 		{
@@ -1769,7 +1769,7 @@ internal partial class Module1
 		EraseTreeSubtree(t, *GetTreeRootLink(t));
 		*GetTreeRootLink(t) = *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24);
 		*(int*)((byte*)t + 28) = 0;
-		*GetTreeHeadLink(t) = *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24);
+		*GetTreeLeftmostLink(t) = *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24);
 		*GetTreeRightmostLink(t) = *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24);
 	}
 
@@ -1815,7 +1815,7 @@ internal partial class Module1
 		}
 		else if (*GetTreeNodeIsNil(*GetTreeNodeLeft(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4))) == 0)
 		{
-			*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4) = FindTreeMinNode(*GetTreeNodeLeft(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4)));
+			*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4) = FindTreeMaxNode(*GetTreeNodeLeft(*(std.TreeNodeBase._Nodeptr*)((byte*)t + 4)));
 		}
 		else
 		{
@@ -1928,14 +1928,14 @@ internal partial class Module1
 		return t;
 	}
 
-	internal static unsafe void DestroySetOuter(std.BufferMap* t)
+	internal static unsafe void DestroyBufferMap(std.BufferMap* t)
 	{
 		DestroySetContainer((std.SetContainer*)t);
 	}
 
 	internal static unsafe std.SetContainer.iterator* BeginSetIterator(std.SetContainer* t, std.SetContainer.iterator* __unnamed001)
 	{
-		MakeSetIterator(__unnamed001, *GetSetHeadLink(t), t);
+		MakeSetIterator(__unnamed001, *GetSetLeftmostLink(t), t);
 		std.SetContainer.iterator* result = __unnamed001;
 		return result;
 	}
@@ -1951,10 +1951,10 @@ internal partial class Module1
 	{
 		// Same layout as the tree: head at offset 24, count at offset 28, and node fields at 0, 4,
 		// 8, 12, 20 and 21.
-		ClearSetSubtree(t, *GetSetHeadRightLink(t));
-		*GetSetHeadRightLink(t) = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
+		ClearSetSubtree(t, *GetSetRootLink(t));
+		*GetSetRootLink(t) = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
 		*(int*)((byte*)t + 28) = 0;
-		*GetSetHeadLink(t) = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
+		*GetSetLeftmostLink(t) = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
 		*GetSetRightmostLink(t) = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
 	}
 
@@ -1986,7 +1986,7 @@ internal partial class Module1
 		return result != 0;
 	}
 
-	internal static unsafe void DestroySetMap(std.SetOuter* t)
+	internal static unsafe void DestroySetOuter(std.SetOuter* t)
 	{
 		DestroySetBase((std.SetBase*)t);
 	}
@@ -2023,9 +2023,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe int* GetSetNodeKeyPtr(std.SetNodeBase._Node* _Pnode)
+	internal static unsafe int* GetSetNodeKey(std.SetNodeBase._Node* _Pnode)
 	{
-		int* result = GetSetNodeKey(GetSetNodeValueRef(_Pnode));
+		int* result = GetSetValueKey(GetSetNodeValueRef(_Pnode));
 		return result;
 	}
 
@@ -2069,13 +2069,13 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.SetNodeBase._Nodeptr* GetSetHeadLink(std.SetContainer* t)
+	internal static unsafe std.SetNodeBase._Nodeptr* GetSetLeftmostLink(std.SetContainer* t)
 	{
 		std.SetNodeBase._Nodeptr* result = GetSetNodeLeft(*(std.SetNodeBase._Nodeptr*)((byte*)t + 24));
 		return result;
 	}
 
-	internal static unsafe void EraseSetNodeLeft(std.SetContainer* t, std.SetNodeBase._Node* _Wherenode)
+	internal static unsafe void RotateSetLeft(std.SetContainer* t, std.SetNodeBase._Node* _Wherenode)
 	{
 		std.SetNodeBase._Node* ptr = *GetSetNodeRight(_Wherenode);
 		*GetSetNodeRight(_Wherenode) = *GetSetNodeLeft(ptr);
@@ -2084,9 +2084,9 @@ internal partial class Module1
 			*GetSetNodeParent(*GetSetNodeLeft(ptr)) = _Wherenode;
 		}
 		*GetSetNodeParent(ptr) = *GetSetNodeParent(_Wherenode);
-		if (_Wherenode == *GetSetHeadRightLink(t))
+		if (_Wherenode == *GetSetRootLink(t))
 		{
-			*GetSetHeadRightLink(t) = ptr;
+			*GetSetRootLink(t) = ptr;
 		}
 		else if (_Wherenode == *GetSetNodeLeft(*GetSetNodeParent(_Wherenode)))
 		{
@@ -2100,7 +2100,7 @@ internal partial class Module1
 		*GetSetNodeParent(_Wherenode) = ptr;
 	}
 
-	internal static unsafe std.SetNodeBase._Node* FindSetMinNode(std.SetNodeBase._Node* _Pnode)
+	internal static unsafe std.SetNodeBase._Node* FindSetMaxNode(std.SetNodeBase._Node* _Pnode)
 	{
 		while (*GetSetNodeIsNil(*GetSetNodeRight(_Pnode)) == 0)
 		{
@@ -2110,7 +2110,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.SetNodeBase._Node* FindSetMaxNode(std.SetNodeBase._Node* _Pnode)
+	internal static unsafe std.SetNodeBase._Node* FindSetMinNode(std.SetNodeBase._Node* _Pnode)
 	{
 		while (*GetSetNodeIsNil(*GetSetNodeLeft(_Pnode)) == 0)
 		{
@@ -2126,13 +2126,13 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.SetNodeBase._Nodeptr* GetSetHeadRightLink(std.SetContainer* t)
+	internal static unsafe std.SetNodeBase._Nodeptr* GetSetRootLink(std.SetContainer* t)
 	{
 		std.SetNodeBase._Nodeptr* result = GetSetNodeParent(*(std.SetNodeBase._Nodeptr*)((byte*)t + 24));
 		return result;
 	}
 
-	internal static unsafe void EraseSetNodeRight(std.SetContainer* t, std.SetNodeBase._Node* _Wherenode)
+	internal static unsafe void RotateSetRight(std.SetContainer* t, std.SetNodeBase._Node* _Wherenode)
 	{
 		std.SetNodeBase._Node* ptr = *GetSetNodeLeft(_Wherenode);
 		*GetSetNodeLeft(_Wherenode) = *GetSetNodeRight(ptr);
@@ -2141,9 +2141,9 @@ internal partial class Module1
 			*GetSetNodeParent(*GetSetNodeRight(ptr)) = _Wherenode;
 		}
 		*GetSetNodeParent(ptr) = *GetSetNodeParent(_Wherenode);
-		if (_Wherenode == *GetSetHeadRightLink(t))
+		if (_Wherenode == *GetSetRootLink(t))
 		{
-			*GetSetHeadRightLink(t) = ptr;
+			*GetSetRootLink(t) = ptr;
 		}
 		else if (_Wherenode == *GetSetNodeRight(*GetSetNodeParent(_Wherenode)))
 		{
@@ -2157,7 +2157,7 @@ internal partial class Module1
 		*GetSetNodeParent(_Wherenode) = ptr;
 	}
 
-	internal static unsafe int* GetSetNodeKey(std.SetValue* _Val)
+	internal static unsafe int* GetSetValueKey(std.SetValue* _Val)
 	{
 		int* result = (int*)_Val;
 		return result;
@@ -2240,7 +2240,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe uint GetVectorSize(std.VectorContainer* t)
+	internal static unsafe uint GetVectorCapacity(std.VectorContainer* t)
 	{
 		int result;
 		// The vector layout is: first at offset 12, last at 16, and end of storage at 20. A null
@@ -2280,7 +2280,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe uint GetVectorCapacity(std.VectorContainer* t)
+	internal static unsafe uint GetVectorSize(std.VectorContainer* t)
 	{
 		// The count is computed as (last − first) / 4, with 4-byte elements.
 		uint result = (uint)(*(int*)((byte*)t + 16) - *(int*)((byte*)t + 12) >> 2);
@@ -2355,19 +2355,19 @@ internal partial class Module1
 	{
 		*(int*)((byte*)t + 24) = (int)BuySetHeadNode(t);
 		*GetSetNodeIsNil(*(std.SetNodeBase._Nodeptr*)((byte*)t + 24)) = 1;
-		*GetSetHeadRightLink(t) = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
-		*GetSetHeadLink(t) = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
+		*GetSetRootLink(t) = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
+		*GetSetLeftmostLink(t) = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
 		*GetSetRightmostLink(t) = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
 		*(int*)((byte*)t + 28) = 0;
 	}
 
 	internal static unsafe std.SetNodeBase._Node* LowerBoundSetNode(std.SetContainer* t, int* _Keyval)
 	{
-		std.SetNodeBase._Node* ptr = *GetSetHeadRightLink(t);
+		std.SetNodeBase._Node* ptr = *GetSetRootLink(t);
 		std.SetNodeBase._Node* ptr2 = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
 		while (*GetSetNodeIsNil(ptr) == 0)
 		{
-			if (CompareKeysLess((std.KeyLess*)((byte*)t + 8), GetSetNodeKeyPtr(ptr), _Keyval))
+			if (CompareKeysLess((std.KeyLess*)((byte*)t + 8), GetSetNodeKey(ptr), _Keyval))
 			{
 				ptr = *GetSetNodeRight(ptr);
 				continue;
@@ -2446,7 +2446,7 @@ internal partial class Module1
 		}
 		else if (*GetSetNodeIsNil(*GetSetNodeRight(*(std.SetNodeBase._Nodeptr*)((byte*)t + 4))) == 0)
 		{
-			*(std.SetNodeBase._Nodeptr*)((byte*)t + 4) = FindSetMaxNode(*GetSetNodeRight(*(std.SetNodeBase._Nodeptr*)((byte*)t + 4)));
+			*(std.SetNodeBase._Nodeptr*)((byte*)t + 4) = FindSetMinNode(*GetSetNodeRight(*(std.SetNodeBase._Nodeptr*)((byte*)t + 4)));
 		}
 		else
 		{
@@ -2594,7 +2594,7 @@ internal partial class Module1
 		}
 		else if (*GetSetNodeIsNil(*GetSetNodeLeft(*(std.SetNodeBase._Nodeptr*)((byte*)t + 4))) == 0)
 		{
-			*(std.SetNodeBase._Nodeptr*)((byte*)t + 4) = FindSetMinNode(*GetSetNodeLeft(*(std.SetNodeBase._Nodeptr*)((byte*)t + 4)));
+			*(std.SetNodeBase._Nodeptr*)((byte*)t + 4) = FindSetMaxNode(*GetSetNodeLeft(*(std.SetNodeBase._Nodeptr*)((byte*)t + 4)));
 		}
 		else
 		{
@@ -4709,7 +4709,7 @@ internal partial class Module1
 	internal static unsafe int* GetVectorElementAt(std.VectorContainer* t, uint _Pos)
 	{
 		// The index is checked against (last − first) and not against the storage size.
-		if (_Pos >= GetVectorCapacity(t))
+		if (_Pos >= GetVectorSize(t))
 		{
 			_invalid_parameter_noinfo();
 		}

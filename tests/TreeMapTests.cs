@@ -83,7 +83,7 @@ public unsafe class TreeMapTests
 			Module1.EndSetIterator((std.SetContainer*)map, &end);
 			for (; Module1.IsSetIteratorNotEqual((std.SetContainer.const_iterator*)&it, (std.SetContainer.const_iterator*)&end); Module1.IncrementSetIterator(&it))
 			{
-				keys.Add(*Module1.GetSetNodeKey(Module1.GetSetIteratorValue(&it)));
+				keys.Add(*Module1.GetSetValueKey(Module1.GetSetIteratorValue(&it)));
 			}
 		}
 		else
@@ -160,11 +160,11 @@ public unsafe class TreeMapTests
 		byte* root = (byte*)*(int*)(Head(map) + 4);
 		if (set)
 		{
-			Module1.EraseSetNodeLeft((std.SetContainer*)map, (std.SetNodeBase._Node*)root);
+			Module1.RotateSetLeft((std.SetContainer*)map, (std.SetNodeBase._Node*)root);
 		}
 		else
 		{
-			Module1.EraseTreeNodeLeft((std.TreeContainer*)map, (std.TreeNodeBase._Node*)root);
+			Module1.RotateTreeLeft((std.TreeContainer*)map, (std.TreeNodeBase._Node*)root);
 		}
 		Assert.Equal(30, RootKey(map));
 		Assert.Equal(new[] { 10, 20, 30, 40 }, WalkForward(set, map));
@@ -173,11 +173,11 @@ public unsafe class TreeMapTests
 		byte* newRoot = (byte*)*(int*)(Head(map) + 4);
 		if (set)
 		{
-			Module1.EraseSetNodeRight((std.SetContainer*)map, (std.SetNodeBase._Node*)newRoot);
+			Module1.RotateSetRight((std.SetContainer*)map, (std.SetNodeBase._Node*)newRoot);
 		}
 		else
 		{
-			Module1.EraseTreeNodeRight((std.TreeContainer*)map, (std.TreeNodeBase._Node*)newRoot);
+			Module1.RotateTreeRight((std.TreeContainer*)map, (std.TreeNodeBase._Node*)newRoot);
 		}
 		Assert.Equal(20, RootKey(map));
 		Assert.Equal(new[] { 10, 20, 30, 40 }, WalkForward(set, map));

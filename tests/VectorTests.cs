@@ -23,7 +23,7 @@ public unsafe class VectorTests
 	public void FilledVectorGivesEachElementsAddress()
 	{
 		std.VectorContainer* vector = NewVector(3u, 7);
-		Assert.Equal(3u, Module1.GetVectorCapacity(vector));
+		Assert.Equal(3u, Module1.GetVectorSize(vector));
 		for (uint i = 0; i < 3; i++)
 		{
 			Assert.True(First(vector) + i == Module1.GetVectorElementAt(vector, i));
@@ -90,8 +90,8 @@ public unsafe class VectorTests
 	{
 		std.VectorContainer* vector = NewVector(5u, 2);
 		Module1.ClearVector(vector);
-		Assert.Equal(0u, Module1.GetVectorCapacity(vector));
 		Assert.Equal(0u, Module1.GetVectorSize(vector));
+		Assert.Equal(0u, Module1.GetVectorCapacity(vector));
 		Assert.True(First(vector) == null);
 		Module1.DestroyVectorOuter((std.VectorOuter*)vector);
 	}
