@@ -2861,7 +2861,7 @@ internal partial class Module1
 	internal static unsafe int Exposure(int hCam, uint u32Mode, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -2870,8 +2870,8 @@ internal partial class Module1
 		{
 			// The handle is passed to the API as an unsigned value, so a negative int handle keeps
 			// its bit pattern rather than being range-checked.
-			CameraStatus = is_Exposure((uint)hCam, u32Mode, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_Exposure((uint)hCam, u32Mode, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -2879,15 +2879,15 @@ internal partial class Module1
 	internal static unsafe int PixelClock(int hCam, uint u32Mode, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_PixelClock((uint)hCam, u32Mode, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_PixelClock((uint)hCam, u32Mode, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -2895,7 +2895,7 @@ internal partial class Module1
 	internal static unsafe int SetFrameRate(int hCam, double f64Fps, double* pf64NewFps)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -2906,8 +2906,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_SetFrameRate((uint)hCam, f64Fps, pf64NewFps);
-			result = CameraStatus;
+			status = is_SetFrameRate((uint)hCam, f64Fps, pf64NewFps);
+			result = status;
 		}
 		return result;
 	}
@@ -2915,7 +2915,7 @@ internal partial class Module1
 	internal static unsafe int GetFrameTimeRange(int hCam, double* pf64FpsMin, double* pf64FpsMax, double* pf64FpsIntervall)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -2934,8 +2934,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_GetFrameTimeRange((uint)hCam, pf64FpsMin, pf64FpsMax, pf64FpsIntervall);
-			result = CameraStatus;
+			status = is_GetFrameTimeRange((uint)hCam, pf64FpsMin, pf64FpsMax, pf64FpsIntervall);
+			result = status;
 		}
 		return result;
 	}
@@ -2943,7 +2943,7 @@ internal partial class Module1
 	internal static unsafe int SetOptimalCameraTiming(int hCam, int s32Mode, int s32Timeout, int* ps32MaxPxlClk, double* pf64MaxFrameRate)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -2958,8 +2958,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_SetOptimalCameraTiming((uint)hCam, s32Mode, s32Timeout, ps32MaxPxlClk, pf64MaxFrameRate);
-			result = CameraStatus;
+			status = is_SetOptimalCameraTiming((uint)hCam, s32Mode, s32Timeout, ps32MaxPxlClk, pf64MaxFrameRate);
+			result = status;
 		}
 		return result;
 	}
@@ -2967,7 +2967,7 @@ internal partial class Module1
 	internal static unsafe int GetFramesPerSecond(int hCam, double* pf64Value)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -2978,8 +2978,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_GetFramesPerSecond((uint)hCam, pf64Value);
-			result = CameraStatus;
+			status = is_GetFramesPerSecond((uint)hCam, pf64Value);
+			result = status;
 		}
 		return result;
 	}
@@ -2987,7 +2987,7 @@ internal partial class Module1
 	internal static unsafe int GetVsyncCount(int hCam, int* ps32Value, int* ps32ActValue)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -3002,8 +3002,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_GetVsyncCount((uint)hCam, ps32Value, ps32ActValue);
-			result = CameraStatus;
+			status = is_GetVsyncCount((uint)hCam, ps32Value, ps32ActValue);
+			result = status;
 		}
 		return result;
 	}
@@ -3011,15 +3011,15 @@ internal partial class Module1
 	internal static int SetTriggerDelay(int hCam, int s32TriggerDelay)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetTriggerDelay((uint)hCam, s32TriggerDelay);
-			result = CameraStatus;
+			status = is_SetTriggerDelay((uint)hCam, s32TriggerDelay);
+			result = status;
 		}
 		return result;
 	}
@@ -3027,15 +3027,15 @@ internal partial class Module1
 	internal static int SetTriggerCounter(int hCam, int s32Value)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetTriggerCounter((uint)hCam, s32Value);
-			result = CameraStatus;
+			status = is_SetTriggerCounter((uint)hCam, s32Value);
+			result = status;
 		}
 		return result;
 	}
@@ -3043,15 +3043,15 @@ internal partial class Module1
 	internal static int SetExternalTrigger(int hCam, int s32TriggerMode)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetExternalTrigger((uint)hCam, s32TriggerMode);
-			result = CameraStatus;
+			status = is_SetExternalTrigger((uint)hCam, s32TriggerMode);
+			result = status;
 		}
 		return result;
 	}
@@ -3059,15 +3059,15 @@ internal partial class Module1
 	internal static unsafe int TriggerDebounce(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_TriggerDebounce((uint)hCam, u32Command, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_TriggerDebounce((uint)hCam, u32Command, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -3075,15 +3075,15 @@ internal partial class Module1
 	internal static int ForceTrigger(int hCam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_ForceTrigger((uint)hCam);
-			result = CameraStatus;
+			status = is_ForceTrigger((uint)hCam);
+			result = status;
 		}
 		return result;
 	}
@@ -3091,15 +3091,15 @@ internal partial class Module1
 	internal static unsafe int Trigger(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_Trigger((uint)hCam, u32Command, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_Trigger((uint)hCam, u32Command, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -3107,7 +3107,7 @@ internal partial class Module1
 	internal static unsafe int IO(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		// Only the parameter pointer is checked here. A zero handle is forwarded for the API to
 		// judge.
 		if (pParam == null)
@@ -3116,8 +3116,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_IO((uint)hCam, u32Command, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_IO((uint)hCam, u32Command, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -3125,7 +3125,7 @@ internal partial class Module1
 	internal static unsafe int InitEvent(int hCam, void* hEvent, int s32Which)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		// A null event handle returns 125. The camera handle itself is not checked before
 		// forwarding.
 		if (hEvent == null)
@@ -3134,8 +3134,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_InitEvent((uint)hCam, hEvent, s32Which);
-			result = CameraStatus;
+			status = is_InitEvent((uint)hCam, hEvent, s32Which);
+			result = status;
 		}
 		return result;
 	}
@@ -3160,15 +3160,15 @@ internal partial class Module1
 	internal static int DisableEvent(int hCam, int s32Which)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_DisableEvent((uint)hCam, s32Which);
-			result = CameraStatus;
+			status = is_DisableEvent((uint)hCam, s32Which);
+			result = status;
 		}
 		return result;
 	}
@@ -3184,7 +3184,7 @@ internal partial class Module1
 	internal static unsafe int GetImageMemPitch(int hCam, int* ps32Pitch)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -3195,8 +3195,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_GetImageMemPitch((uint)hCam, ps32Pitch);
-			result = CameraStatus;
+			status = is_GetImageMemPitch((uint)hCam, ps32Pitch);
+			result = status;
 		}
 		return result;
 	}
@@ -3204,7 +3204,7 @@ internal partial class Module1
 	internal static unsafe int GetImageMem(int hCam, void** pMem)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -3212,8 +3212,8 @@ internal partial class Module1
 		else
 		{
 			// pMem is forwarded without a null check.
-			CameraStatus = is_GetImageMem((uint)hCam, pMem);
-			result = CameraStatus;
+			status = is_GetImageMem((uint)hCam, pMem);
+			result = status;
 		}
 		return result;
 	}
@@ -3221,7 +3221,7 @@ internal partial class Module1
 	internal static unsafe int CopyImageMem(int hCam, sbyte* ps8Source, int s32Id, sbyte* ps8Dest)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -3236,8 +3236,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_CopyImageMem((uint)hCam, ps8Source, s32Id, ps8Dest);
-			result = CameraStatus;
+			status = is_CopyImageMem((uint)hCam, ps8Source, s32Id, ps8Dest);
+			result = status;
 		}
 		return result;
 	}
@@ -3245,7 +3245,7 @@ internal partial class Module1
 	internal static unsafe int CopyImageMemLines(int hCam, sbyte* ps8Source, int s32Id, int s32Lines, sbyte* ps8Dest)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -3260,8 +3260,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_CopyImageMemLines((uint)hCam, ps8Source, s32Id, s32Lines, ps8Dest);
-			result = CameraStatus;
+			status = is_CopyImageMemLines((uint)hCam, ps8Source, s32Id, s32Lines, ps8Dest);
+			result = status;
 		}
 		return result;
 	}
@@ -3269,15 +3269,15 @@ internal partial class Module1
 	internal static int InitImageQueue(int hCam, int s32Mode)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_InitImageQueue((uint)hCam, s32Mode);
-			result = CameraStatus;
+			status = is_InitImageQueue((uint)hCam, s32Mode);
+			result = status;
 		}
 		return result;
 	}
@@ -3285,15 +3285,15 @@ internal partial class Module1
 	internal static int ExitImageQueue(int hCam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_ExitImageQueue((uint)hCam);
-			result = CameraStatus;
+			status = is_ExitImageQueue((uint)hCam);
+			result = status;
 		}
 		return result;
 	}
@@ -3301,15 +3301,15 @@ internal partial class Module1
 	internal static int SetHardwareGain(int hCam, int s32Master, int s32Red, int s32Green, int s32Blue)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetHardwareGain((uint)hCam, s32Master, s32Red, s32Green, s32Blue);
-			result = CameraStatus;
+			status = is_SetHardwareGain((uint)hCam, s32Master, s32Red, s32Green, s32Blue);
+			result = status;
 		}
 		return result;
 	}
@@ -3317,15 +3317,15 @@ internal partial class Module1
 	internal static int SetHWGainFactor(int hCam, int s32Mode, int s32Factor)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetHWGainFactor((uint)hCam, s32Mode, s32Factor);
-			result = CameraStatus;
+			status = is_SetHWGainFactor((uint)hCam, s32Mode, s32Factor);
+			result = status;
 		}
 		return result;
 	}
@@ -3333,15 +3333,15 @@ internal partial class Module1
 	internal static int SetGainBoost(int hCam, int s32Mode)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetGainBoost((uint)hCam, s32Mode);
-			result = CameraStatus;
+			status = is_SetGainBoost((uint)hCam, s32Mode);
+			result = status;
 		}
 		return result;
 	}
@@ -3349,7 +3349,7 @@ internal partial class Module1
 	internal static unsafe int GetSensorInfo(int hCam, _SENSORINFO* pInfo)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -3360,8 +3360,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_GetSensorInfo((uint)hCam, pInfo);
-			result = CameraStatus;
+			status = is_GetSensorInfo((uint)hCam, pInfo);
+			result = status;
 		}
 		return result;
 	}
@@ -3369,7 +3369,7 @@ internal partial class Module1
 	internal static unsafe int GetCameraInfo(int hCam, BOARDINFO* pInfo)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -3380,8 +3380,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_GetCameraInfo((uint)hCam, pInfo);
-			result = CameraStatus;
+			status = is_GetCameraInfo((uint)hCam, pInfo);
+			result = status;
 		}
 		return result;
 	}
@@ -3389,7 +3389,7 @@ internal partial class Module1
 	internal static unsafe int GetImageInfo(int hCam, int s32ImageBufferID, _UEYEIMAGEINFO* pImageInfo, int s32ImageInfoSize)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -3400,8 +3400,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_GetImageInfo((uint)hCam, s32ImageBufferID, pImageInfo, s32ImageInfoSize);
-			result = CameraStatus;
+			status = is_GetImageInfo((uint)hCam, s32ImageBufferID, pImageInfo, s32ImageInfoSize);
+			result = status;
 		}
 		return result;
 	}
@@ -3409,15 +3409,15 @@ internal partial class Module1
 	internal static unsafe int GetDeviceInfo(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_DeviceInfo((uint)hCam, u32Command, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_DeviceInfo((uint)hCam, u32Command, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -3425,7 +3425,7 @@ internal partial class Module1
 	internal static int CameraStatus(int hCam, int s32Info, int s32Value)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -3434,8 +3434,8 @@ internal partial class Module1
 		{
 			// The API returns an unsigned status, which is reinterpreted as int. Values above
 			// int.MaxValue therefore come back negative.
-			CameraStatus = (int)is_CameraStatus((uint)hCam, s32Info, (uint)s32Value);
-			result = CameraStatus;
+			status = (int)is_CameraStatus((uint)hCam, s32Info, (uint)s32Value);
+			result = status;
 		}
 		return result;
 	}
@@ -3443,15 +3443,15 @@ internal partial class Module1
 	internal static unsafe int CaptureStatus(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_CaptureStatus((uint)hCam, u32Command, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_CaptureStatus((uint)hCam, u32Command, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -3459,15 +3459,15 @@ internal partial class Module1
 	internal static int SetErrorReport(int hCam, int s32Mode)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetErrorReport((uint)hCam, s32Mode);
-			result = CameraStatus;
+			status = is_SetErrorReport((uint)hCam, s32Mode);
+			result = status;
 		}
 		return result;
 	}
@@ -3475,7 +3475,7 @@ internal partial class Module1
 	internal static unsafe int GetError(int hCam, int* ps32Err, sbyte** pps8Err)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -3490,8 +3490,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_GetError((uint)hCam, ps32Err, pps8Err);
-			result = CameraStatus;
+			status = is_GetError((uint)hCam, ps32Err, pps8Err);
+			result = status;
 		}
 		return result;
 	}
@@ -3518,15 +3518,15 @@ internal partial class Module1
 	internal static unsafe int GetCameraList(_UEYE_CAMERA_LIST* pucl)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (pucl == null)
 		{
 			result = 125;
 		}
 		else
 		{
-			CameraStatus = is_GetCameraList(pucl);
-			result = CameraStatus;
+			status = is_GetCameraList(pucl);
+			result = status;
 		}
 		return result;
 	}
@@ -3534,15 +3534,15 @@ internal partial class Module1
 	internal static int GetBusSpeed(int hCam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_GetBusSpeed((uint)hCam);
-			result = CameraStatus;
+			status = is_GetBusSpeed((uint)hCam);
+			result = status;
 		}
 		return result;
 	}
@@ -3550,15 +3550,15 @@ internal partial class Module1
 	internal static unsafe int GetNumberOfCameras(int* ps32NumCams)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (ps32NumCams == null)
 		{
 			result = 125;
 		}
 		else
 		{
-			CameraStatus = is_GetNumberOfCameras(ps32NumCams);
-			result = CameraStatus;
+			status = is_GetNumberOfCameras(ps32NumCams);
+			result = status;
 		}
 		return result;
 	}
@@ -3566,15 +3566,15 @@ internal partial class Module1
 	internal static int GetUsedBandwidth(int hCam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_GetUsedBandwidth((uint)hCam);
-			result = CameraStatus;
+			status = is_GetUsedBandwidth((uint)hCam);
+			result = status;
 		}
 		return result;
 	}
@@ -3582,15 +3582,15 @@ internal partial class Module1
 	internal static int SetCameraID(int hCam, int s32ID)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetCameraID((uint)hCam, s32ID);
-			result = CameraStatus;
+			status = is_SetCameraID((uint)hCam, s32ID);
+			result = status;
 		}
 		return result;
 	}
@@ -3598,15 +3598,15 @@ internal partial class Module1
 	internal static int FreezeVideo(int hCam, int s32Wait)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_FreezeVideo((uint)hCam, s32Wait);
-			result = CameraStatus;
+			status = is_FreezeVideo((uint)hCam, s32Wait);
+			result = status;
 		}
 		return result;
 	}
@@ -3614,15 +3614,15 @@ internal partial class Module1
 	internal static int CaptureVideo(int hCam, int s32Wait)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_CaptureVideo((uint)hCam, s32Wait);
-			result = CameraStatus;
+			status = is_CaptureVideo((uint)hCam, s32Wait);
+			result = status;
 		}
 		return result;
 	}
@@ -3630,15 +3630,15 @@ internal partial class Module1
 	internal static int StopLiveVideo(int hCam, int s32Wait)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_StopLiveVideo((uint)hCam, s32Wait);
-			result = CameraStatus;
+			status = is_StopLiveVideo((uint)hCam, s32Wait);
+			result = status;
 		}
 		return result;
 	}
@@ -3646,7 +3646,7 @@ internal partial class Module1
 	internal static unsafe int HasVideoStarted(int hCam, int* pbo)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -3654,8 +3654,8 @@ internal partial class Module1
 		else
 		{
 			// The output pointer is not checked here before it is passed to the API.
-			CameraStatus = is_HasVideoStarted((uint)hCam, pbo);
-			result = CameraStatus;
+			status = is_HasVideoStarted((uint)hCam, pbo);
+			result = status;
 		}
 		return result;
 	}
@@ -3663,7 +3663,7 @@ internal partial class Module1
 	internal static unsafe int IsVideoFinish(int hCam, int* pbo)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -3674,8 +3674,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_IsVideoFinish((uint)hCam, pbo);
-			result = CameraStatus;
+			status = is_IsVideoFinish((uint)hCam, pbo);
+			result = status;
 		}
 		return result;
 	}
@@ -3707,15 +3707,15 @@ internal partial class Module1
 	internal static int ResetToDefault(int hCam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_ResetToDefault((uint)hCam);
-			result = CameraStatus;
+			status = is_ResetToDefault((uint)hCam);
+			result = status;
 		}
 		return result;
 	}
@@ -3734,15 +3734,15 @@ internal partial class Module1
 	internal static int SetColorConverter(int hCam, int s32ColorMode, int s32ConvertMode)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetColorConverter((uint)hCam, s32ColorMode, s32ConvertMode);
-			result = CameraStatus;
+			status = is_SetColorConverter((uint)hCam, s32ColorMode, s32ConvertMode);
+			result = status;
 		}
 		return result;
 	}
@@ -3750,7 +3750,7 @@ internal partial class Module1
 	internal static unsafe int GetColorConverter(int hCam, int s32ColorMode, int* ps32CurrentConvertMode, int* ps32DefaultConvertMode, int* ps32SupportedConvertModes)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -3769,8 +3769,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_GetColorConverter((uint)hCam, s32ColorMode, ps32CurrentConvertMode, ps32DefaultConvertMode, ps32SupportedConvertModes);
-			result = CameraStatus;
+			status = is_GetColorConverter((uint)hCam, s32ColorMode, ps32CurrentConvertMode, ps32DefaultConvertMode, ps32SupportedConvertModes);
+			result = status;
 		}
 		return result;
 	}
@@ -3778,15 +3778,15 @@ internal partial class Module1
 	internal static int EnableHdr(int hCam, int s32Enable)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_EnableHdr((uint)hCam, s32Enable);
-			result = CameraStatus;
+			status = is_EnableHdr((uint)hCam, s32Enable);
+			result = status;
 		}
 		return result;
 	}
@@ -3794,7 +3794,7 @@ internal partial class Module1
 	internal static unsafe int GetHdrMode(int hCam, int* ps32Mode)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -3805,8 +3805,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_GetHdrMode((uint)hCam, ps32Mode);
-			result = CameraStatus;
+			status = is_GetHdrMode((uint)hCam, ps32Mode);
+			result = status;
 		}
 		return result;
 	}
@@ -3832,7 +3832,7 @@ internal partial class Module1
 	internal static unsafe int GetHdrKneepointInfo(int hCam, _KNEEPOINTINFO* pKneepointInfo, uint u32KneepointInfoSize)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -3847,8 +3847,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_GetHdrKneepointInfo((uint)hCam, pKneepointInfo, (int)u32KneepointInfoSize);
-			result = CameraStatus;
+			status = is_GetHdrKneepointInfo((uint)hCam, pKneepointInfo, (int)u32KneepointInfoSize);
+			result = status;
 		}
 		return result;
 	}
@@ -3856,15 +3856,15 @@ internal partial class Module1
 	internal static unsafe int SetHdrKneepoints(int hCam, _KNEEPOINTARRAY* pKneepointArray, int s32KneepointArraySize)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetHdrKneepoints((uint)hCam, pKneepointArray, s32KneepointArraySize);
-			result = CameraStatus;
+			status = is_SetHdrKneepoints((uint)hCam, pKneepointArray, s32KneepointArraySize);
+			result = status;
 		}
 		return result;
 	}
@@ -3872,7 +3872,7 @@ internal partial class Module1
 	internal static unsafe int WriteI2C(int hCam, int s32DeviceAddr, int s32RegisterAddr, byte* pu8Data, int s32Len)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -3883,8 +3883,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_WriteI2C((uint)hCam, s32DeviceAddr, s32RegisterAddr, pu8Data, s32Len);
-			result = CameraStatus;
+			status = is_WriteI2C((uint)hCam, s32DeviceAddr, s32RegisterAddr, pu8Data, s32Len);
+			result = status;
 		}
 		return result;
 	}
@@ -3892,7 +3892,7 @@ internal partial class Module1
 	internal static unsafe int ReadI2C(int hCam, int s32DeviceAddr, int s32RegisterAddr, byte* pu8Data, int s32Len)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -3903,8 +3903,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_ReadI2C((uint)hCam, s32DeviceAddr, s32RegisterAddr, pu8Data, s32Len);
-			result = CameraStatus;
+			status = is_ReadI2C((uint)hCam, s32DeviceAddr, s32RegisterAddr, pu8Data, s32Len);
+			result = status;
 		}
 		return result;
 	}
@@ -3912,15 +3912,15 @@ internal partial class Module1
 	internal static unsafe int AOI(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_AOI((uint)hCam, u32Command, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_AOI((uint)hCam, u32Command, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -3928,15 +3928,15 @@ internal partial class Module1
 	internal static int SetBinning(int hCam, int s32Mode)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetBinning((uint)hCam, s32Mode);
-			result = CameraStatus;
+			status = is_SetBinning((uint)hCam, s32Mode);
+			result = status;
 		}
 		return result;
 	}
@@ -3944,15 +3944,15 @@ internal partial class Module1
 	internal static int SetSubSampling(int hCam, int s32Mode)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetSubSampling((uint)hCam, s32Mode);
-			result = CameraStatus;
+			status = is_SetSubSampling((uint)hCam, s32Mode);
+			result = status;
 		}
 		return result;
 	}
@@ -3960,7 +3960,7 @@ internal partial class Module1
 	internal static unsafe int ImageFormat(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -3971,8 +3971,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_ImageFormat((uint)hCam, u32Command, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_ImageFormat((uint)hCam, u32Command, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -3980,15 +3980,15 @@ internal partial class Module1
 	internal static int SetSensorScaler(int hCam, uint u32Mode, double f64Factor)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetSensorScaler((uint)hCam, u32Mode, f64Factor);
-			result = CameraStatus;
+			status = is_SetSensorScaler((uint)hCam, u32Mode, f64Factor);
+			result = status;
 		}
 		return result;
 	}
@@ -3996,7 +3996,7 @@ internal partial class Module1
 	internal static unsafe int SetCameraLUT(int hCam, uint u32Mode, uint u32NumberOfEntries, double* pf64Red_Grey, double* pf64Green, double* pf64Blue)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -4015,8 +4015,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_SetCameraLUT((uint)hCam, u32Mode, u32NumberOfEntries, pf64Red_Grey, pf64Green, pf64Blue);
-			result = CameraStatus;
+			status = is_SetCameraLUT((uint)hCam, u32Mode, u32NumberOfEntries, pf64Red_Grey, pf64Green, pf64Blue);
+			result = status;
 		}
 		return result;
 	}
@@ -4024,7 +4024,7 @@ internal partial class Module1
 	internal static unsafe int GetCameraLUT(int hCam, uint u32Mode, uint u32NumberOfEntries, double* pf64Red_Grey, double* pf64Green, double* pf64Blue)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -4043,8 +4043,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_GetCameraLUT((uint)hCam, u32Mode, u32NumberOfEntries, pf64Red_Grey, pf64Green, pf64Blue);
-			result = CameraStatus;
+			status = is_GetCameraLUT((uint)hCam, u32Mode, u32NumberOfEntries, pf64Red_Grey, pf64Green, pf64Blue);
+			result = status;
 		}
 		return result;
 	}
@@ -4052,15 +4052,15 @@ internal partial class Module1
 	internal static int SetColorMode(int hCam, int s32Colormode)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetColorMode((uint)hCam, s32Colormode);
-			result = CameraStatus;
+			status = is_SetColorMode((uint)hCam, s32Colormode);
+			result = status;
 		}
 		return result;
 	}
@@ -4068,7 +4068,7 @@ internal partial class Module1
 	internal static unsafe int GetColorDepth(int hCam, int* ps32Col, int* ps32ColMode)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -4083,8 +4083,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_GetColorDepth((uint)hCam, ps32Col, ps32ColMode);
-			result = CameraStatus;
+			status = is_GetColorDepth((uint)hCam, ps32Col, ps32ColMode);
+			result = status;
 		}
 		return result;
 	}
@@ -4092,15 +4092,15 @@ internal partial class Module1
 	internal static int SetSaturation(int hCam, int s32ChromU, int s32ChromV)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetSaturation((uint)hCam, s32ChromU, s32ChromV);
-			result = CameraStatus;
+			status = is_SetSaturation((uint)hCam, s32ChromU, s32ChromV);
+			result = status;
 		}
 		return result;
 	}
@@ -4108,15 +4108,15 @@ internal partial class Module1
 	internal static unsafe int Saturation(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_Saturation((uint)hCam, u32Command, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_Saturation((uint)hCam, u32Command, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -4124,15 +4124,15 @@ internal partial class Module1
 	internal static unsafe int ColorTemperature(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_ColorTemperature((uint)hCam, u32Command, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_ColorTemperature((uint)hCam, u32Command, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -4140,7 +4140,7 @@ internal partial class Module1
 	internal static unsafe int SetColorCorrection(int hCam, int s32Enable, double* pf64Factors)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -4151,8 +4151,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_SetColorCorrection((uint)hCam, s32Enable, pf64Factors);
-			result = CameraStatus;
+			status = is_SetColorCorrection((uint)hCam, s32Enable, pf64Factors);
+			result = status;
 		}
 		return result;
 	}
@@ -4160,15 +4160,15 @@ internal partial class Module1
 	internal static int SetGamma(int hCam, int s32Gamma)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetGamma((uint)hCam, s32Gamma);
-			result = CameraStatus;
+			status = is_SetGamma((uint)hCam, s32Gamma);
+			result = status;
 		}
 		return result;
 	}
@@ -4176,15 +4176,15 @@ internal partial class Module1
 	internal static int SetHardwareGamma(int hCam, int s32Mode)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetHardwareGamma((uint)hCam, s32Mode);
-			result = CameraStatus;
+			status = is_SetHardwareGamma((uint)hCam, s32Mode);
+			result = status;
 		}
 		return result;
 	}
@@ -4192,15 +4192,15 @@ internal partial class Module1
 	internal static unsafe int DeviceFeature(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_DeviceFeature((uint)hCam, u32Command, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_DeviceFeature((uint)hCam, u32Command, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -4208,15 +4208,15 @@ internal partial class Module1
 	internal static int SetGlobalShutter(int hCam, int s32Mode)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetGlobalShutter((uint)hCam, s32Mode);
-			result = CameraStatus;
+			status = is_SetGlobalShutter((uint)hCam, s32Mode);
+			result = status;
 		}
 		return result;
 	}
@@ -4224,15 +4224,15 @@ internal partial class Module1
 	internal static int SetTimeout(int hCam, uint u32Mode, uint u32Timeout)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetTimeout((uint)hCam, u32Mode, u32Timeout);
-			result = CameraStatus;
+			status = is_SetTimeout((uint)hCam, u32Mode, u32Timeout);
+			result = status;
 		}
 		return result;
 	}
@@ -4240,7 +4240,7 @@ internal partial class Module1
 	internal static unsafe int GetTimeout(int hCam, uint u32Mode, uint* pu32Timeout)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -4251,8 +4251,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_GetTimeout((uint)hCam, u32Mode, pu32Timeout);
-			result = CameraStatus;
+			status = is_GetTimeout((uint)hCam, u32Mode, pu32Timeout);
+			result = status;
 		}
 		return result;
 	}
@@ -4260,15 +4260,15 @@ internal partial class Module1
 	internal static unsafe int RenderBitmap(int hCam, int s32MemID, int hwnd, int s32Mode)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_RenderBitmap((uint)hCam, s32MemID, (HWND__*)hwnd, s32Mode);
-			result = CameraStatus;
+			status = is_RenderBitmap((uint)hCam, s32MemID, (HWND__*)hwnd, s32Mode);
+			result = status;
 		}
 		return result;
 	}
@@ -4276,15 +4276,15 @@ internal partial class Module1
 	internal static int SetDisplayMode(int hCam, int s32Mode)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetDisplayMode((uint)hCam, s32Mode);
-			result = CameraStatus;
+			status = is_SetDisplayMode((uint)hCam, s32Mode);
+			result = status;
 		}
 		return result;
 	}
@@ -4292,15 +4292,15 @@ internal partial class Module1
 	internal static int SetDisplayPos(int hCam, int s32X, int s32Y)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetDisplayPos((uint)hCam, s32X, s32Y);
-			result = CameraStatus;
+			status = is_SetDisplayPos((uint)hCam, s32X, s32Y);
+			result = status;
 		}
 		return result;
 	}
@@ -4308,7 +4308,7 @@ internal partial class Module1
 	internal static unsafe int SetAutoParameter(int hCam, int s32Param, double* pf64Value1, double* pf64Value2)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -4323,8 +4323,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_SetAutoParameter((uint)hCam, s32Param, pf64Value1, pf64Value2);
-			result = CameraStatus;
+			status = is_SetAutoParameter((uint)hCam, s32Param, pf64Value1, pf64Value2);
+			result = status;
 		}
 		return result;
 	}
@@ -4332,7 +4332,7 @@ internal partial class Module1
 	internal static unsafe int GetAutoInfo(int hCam, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -4345,8 +4345,8 @@ internal partial class Module1
 		{
 			// The caller's size argument is not forwarded. The buffer is reinterpreted as the
 			// API's auto-info structure, so it must be at least that large.
-			CameraStatus = is_GetAutoInfo((uint)hCam, (_UEYE_AUTO_INFO*)pParam);
-			result = CameraStatus;
+			status = is_GetAutoInfo((uint)hCam, (_UEYE_AUTO_INFO*)pParam);
+			result = status;
 		}
 		return result;
 	}
@@ -4354,15 +4354,15 @@ internal partial class Module1
 	internal static int EnableAutoExit(int hCam, int s32Mode)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_EnableAutoExit((uint)hCam, s32Mode);
-			result = CameraStatus;
+			status = is_EnableAutoExit((uint)hCam, s32Mode);
+			result = status;
 		}
 		return result;
 	}
@@ -4370,15 +4370,15 @@ internal partial class Module1
 	internal static int SetSensorTestImage(int hCam, int s32TestImage, int s32Param)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetSensorTestImage((uint)hCam, s32TestImage, s32Param);
-			result = CameraStatus;
+			status = is_SetSensorTestImage((uint)hCam, s32TestImage, s32Param);
+			result = status;
 		}
 		return result;
 	}
@@ -4386,7 +4386,7 @@ internal partial class Module1
 	internal static unsafe int GetSupportedTestImages(int hCam, int* ps32SupportedTestImages)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -4397,8 +4397,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_GetSupportedTestImages((uint)hCam, ps32SupportedTestImages);
-			result = CameraStatus;
+			status = is_GetSupportedTestImages((uint)hCam, ps32SupportedTestImages);
+			result = status;
 		}
 		return result;
 	}
@@ -4406,7 +4406,7 @@ internal partial class Module1
 	internal static unsafe int GetTestImageValueRange(int hCam, int s32TestImage, int* ps32TestImageValueMin, int* ps32TestImageValueMax)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -4421,8 +4421,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_GetTestImageValueRange((uint)hCam, s32TestImage, ps32TestImageValueMin, ps32TestImageValueMax);
-			result = CameraStatus;
+			status = is_GetTestImageValueRange((uint)hCam, s32TestImage, ps32TestImageValueMin, ps32TestImageValueMax);
+			result = status;
 		}
 		return result;
 	}
@@ -4448,7 +4448,7 @@ internal partial class Module1
 	internal static unsafe int GetDuration(int s32DeviceId, uint u32Mode, int* ps32Time)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		// The device id is not checked. Only the output pointer is required.
 		if (ps32Time == null)
 		{
@@ -4456,8 +4456,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_GetDuration((uint)s32DeviceId, u32Mode, ps32Time);
-			result = CameraStatus;
+			status = is_GetDuration((uint)s32DeviceId, u32Mode, ps32Time);
+			result = status;
 		}
 		return result;
 	}
@@ -4465,7 +4465,7 @@ internal partial class Module1
 	internal static unsafe int GetComportNumber(int hCam, uint* pu32ComportNumber)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -4476,8 +4476,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_GetComportNumber((uint)hCam, pu32ComportNumber);
-			result = CameraStatus;
+			status = is_GetComportNumber((uint)hCam, pu32ComportNumber);
+			result = status;
 		}
 		return result;
 	}
@@ -4485,7 +4485,7 @@ internal partial class Module1
 	internal static unsafe int Transfer(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -4496,8 +4496,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_Transfer((uint)hCam, u32Command, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_Transfer((uint)hCam, u32Command, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -4532,15 +4532,15 @@ internal partial class Module1
 	internal static unsafe int EdgeEnhancement(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_EdgeEnhancement((uint)hCam, u32Command, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_EdgeEnhancement((uint)hCam, u32Command, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -4548,15 +4548,15 @@ internal partial class Module1
 	internal static int SetRopEffect(int hCam, int s32Effect, int s32Param, int s32Reserved)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetRopEffect((uint)hCam, s32Effect, s32Param, s32Reserved);
-			result = CameraStatus;
+			status = is_SetRopEffect((uint)hCam, s32Effect, s32Param, s32Reserved);
+			result = status;
 		}
 		return result;
 	}
@@ -4564,15 +4564,15 @@ internal partial class Module1
 	internal static unsafe int ImageStabilization(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_ImageStabilization((uint)hCam, u32Command, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_ImageStabilization((uint)hCam, u32Command, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -4580,15 +4580,15 @@ internal partial class Module1
 	internal static unsafe int Sharpness(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_Sharpness((uint)hCam, u32Command, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_Sharpness((uint)hCam, u32Command, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -4596,15 +4596,15 @@ internal partial class Module1
 	internal static int SetBlCompensation(int hCam, int s32Enable, int s32Offset, int s32Reserved)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_SetBlCompensation((uint)hCam, s32Enable, s32Offset, s32Reserved);
-			result = CameraStatus;
+			status = is_SetBlCompensation((uint)hCam, s32Enable, s32Offset, s32Reserved);
+			result = status;
 		}
 		return result;
 	}
@@ -4612,15 +4612,15 @@ internal partial class Module1
 	internal static unsafe int ScenePreset(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_ScenePreset((uint)hCam, u32Command, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_ScenePreset((uint)hCam, u32Command, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -4628,15 +4628,15 @@ internal partial class Module1
 	internal static unsafe int Focus(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_Focus((uint)hCam, u32Command, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_Focus((uint)hCam, u32Command, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -4644,7 +4644,7 @@ internal partial class Module1
 	internal static unsafe int Zoom(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -4655,8 +4655,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_Zoom((uint)hCam, u32Command, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_Zoom((uint)hCam, u32Command, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -4664,15 +4664,15 @@ internal partial class Module1
 	internal static unsafe int FaceDetection(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
 		}
 		else
 		{
-			CameraStatus = is_FaceDetection((uint)hCam, u32Command, pParam, u32SizeOfParam);
-			result = CameraStatus;
+			status = is_FaceDetection((uint)hCam, u32Command, pParam, u32SizeOfParam);
+			result = status;
 		}
 		return result;
 	}
@@ -4680,7 +4680,7 @@ internal partial class Module1
 	internal static unsafe int GetImageHistogram(int hCam, int s32Id, int s32ColorMode, uint* ps32HistoMem)
 	{
 		int result;
-		int CameraStatus = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
 			result = 1;
@@ -4691,8 +4691,8 @@ internal partial class Module1
 		}
 		else
 		{
-			CameraStatus = is_GetImageHistogram((uint)hCam, s32Id, s32ColorMode, ps32HistoMem);
-			result = CameraStatus;
+			status = is_GetImageHistogram((uint)hCam, s32Id, s32ColorMode, ps32HistoMem);
+			result = status;
 		}
 		return result;
 	}
