@@ -581,89 +581,44 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsDllMainInitialized()
 	{
-		int t;
 		// uint.MaxValue is the sentinel for "no reason recorded yet".
-		if (__native_dllmain_reason == uint.MaxValue)
-		{
-			t = 0;
-		}
-		else
-		{
-			t = 1;
-		}
-		return t != 0;
+		return __native_dllmain_reason != uint.MaxValue;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsDllMainProcessAttach()
 	{
 		// Reason 1 is the process-attach reason.
-		return (__native_dllmain_reason == 1u ? 1 : 0) != 0;
+		return __native_dllmain_reason == 1u;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsDllMainProcessDetach()
 	{
 		// Reason 0 is the process-detach reason.
-		return (__native_dllmain_reason == 0u ? 1 : 0) != 0;
+		return __native_dllmain_reason == 0u;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsVcclritInitialized()
 	{
-		int t;
-		if (__native_vcclrit_reason == uint.MaxValue)
-		{
-			t = 0;
-		}
-		else
-		{
-			t = 1;
-		}
-		return t != 0;
+		return __native_vcclrit_reason != uint.MaxValue;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsNativeShutdownNeeded()
 	{
-		int dllMainSet;
-		if (__native_dllmain_reason == uint.MaxValue)
-		{
-			dllMainSet = 0;
-		}
-		else
-		{
-			dllMainSet = 1;
-		}
 		// Shutdown is needed when no reason is recorded, or when the other reason is recorded.
 		// Otherwise it is needed only for reasons other than attach or detach.
-		if (dllMainSet == 0)
+		if (__native_dllmain_reason == uint.MaxValue)
 		{
 			return true;
 		}
-		int vcclritSet;
-		if (__native_vcclrit_reason == uint.MaxValue)
-		{
-			vcclritSet = 0;
-		}
-		else
-		{
-			vcclritSet = 1;
-		}
-		if (vcclritSet != 0)
+		if (__native_vcclrit_reason != uint.MaxValue)
 		{
 			return true;
 		}
-		int t;
-		if (__native_dllmain_reason != 1u && __native_dllmain_reason != 0u)
-		{
-			t = 1;
-		}
-		else
-		{
-			t = 0;
-		}
-		return t != 0;
+		return __native_dllmain_reason != 1u && __native_dllmain_reason != 0u;
 	}
 
 	internal static unsafe int ReturnZeroCallback(void* cookie)
@@ -677,18 +632,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ShouldRunNativeInit()
 	{
-		int t;
 		// Native init runs only if it has not already run through either path. The second path
 		// also requires the startup state to still be uninitialized.
-		if (HasProcessInit() && !processInitialized || HasNativeInit() && !nativeInitializedByStart && __native_startup_state == __enative_startup_state.__uninitialized)
-		{
-			t = 1;
-		}
-		else
-		{
-			t = 0;
-		}
-		return t != 0;
+		return HasProcessInit() && !processInitialized || HasNativeInit() && !nativeInitializedByStart && __native_startup_state == __enative_startup_state.__uninitialized;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1054,16 +1000,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsLocalHandleSet()
 	{
-		int t;
-		if (GetLocalHandleObject() == null)
-		{
-			t = 0;
-		}
-		else
-		{
-			t = 1;
-		}
-		return t != 0;
+		return GetLocalHandleObject() != null;
 	}
 
 	[DebuggerStepThrough]
@@ -1249,31 +1186,13 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool AreIteratorsEqual(std._Iterator_base_aux* t, std._Iterator_base_aux* _Other)
 	{
-		int result;
-		if (*(int*)t == *(int*)_Other)
-		{
-			result = 1;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result != 0;
+		return *(int*)t == *(int*)_Other;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsIteratorValid(std._Iterator_base_aux* _Other)
 	{
-		int result;
-		if (*(int*)_Other != 0)
-		{
-			result = 1;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result != 0;
+		return *(int*)_Other != 0;
 	}
 
 	internal static unsafe RTTICriticalSection* EnterRttiSection(RTTICriticalSection* t, _RTL_CRITICAL_SECTION* cs)
@@ -1334,16 +1253,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsTreeEmpty(std.TreeContainer* t)
 	{
-		int result;
-		if (GetTreeSize(t) == 0u)
-		{
-			result = 1;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result != 0;
+		return GetTreeSize(t) == 0u;
 	}
 
 	internal static unsafe std.TreeValue* GetTreeIteratorValue(std.TreeContainer.iterator* t)
@@ -1355,16 +1265,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsTreeIteratorNotEqual(std.TreeContainer.const_iterator* t, std.TreeContainer.const_iterator* _Right)
 	{
-		int result;
-		if (!AreConstIteratorsEqual(t, _Right))
-		{
-			result = 1;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result != 0;
+		return !AreConstIteratorsEqual(t, _Right);
 	}
 
 	internal static unsafe void DestroyTreeOuter(std.TreeOuter* t)
@@ -1390,16 +1291,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool CompareKeysLess(std.KeyLess* t, int* _Left, int* _Right)
 	{
-		int result;
-		if (*_Left < *_Right)
-		{
-			result = 1;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result != 0;
+		return *_Left < *_Right;
 	}
 
 	internal static unsafe sbyte* GetTreeNodeColor(std.TreeNodeBase._Node* _Pnode)
@@ -1607,16 +1499,7 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		int result;
-		if (*(int*)((byte*)t + 4) == *(int*)((byte*)_Right + 4))
-		{
-			result = 1;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result != 0;
+		return *(int*)((byte*)t + 4) == *(int*)((byte*)_Right + 4);
 	}
 
 	internal static unsafe std.TreeNodeBase._Node* GetConstIteratorNode(std.TreeContainer.const_iterator* t)
@@ -1974,16 +1857,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsSetIteratorNotEqual(std.SetContainer.const_iterator* t, std.SetContainer.const_iterator* _Right)
 	{
-		int result;
-		if (!AreSetConstIteratorsEqual(t, _Right))
-		{
-			result = 1;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result != 0;
+		return !AreSetConstIteratorsEqual(t, _Right);
 	}
 
 	internal static unsafe void DestroySetOuter(std.SetOuter* t)
@@ -2222,16 +2096,7 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		int result;
-		if (*(int*)((byte*)t + 4) == *(int*)((byte*)_Right + 4))
-		{
-			result = 1;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result != 0;
+		return *(int*)((byte*)t + 4) == *(int*)((byte*)_Right + 4);
 	}
 
 	internal static unsafe std.SetNodeBase._Node* GetSetConstIteratorNode(std.SetContainer.const_iterator* t)
