@@ -719,9 +719,9 @@ internal partial class Module1
 		{
 			// The shared count is decremented before the exit callbacks run. Only the caller that
 			// brings it to zero goes on to the final native teardown.
-			bool t = Interlocked.Decrement(ref domainCount) == 0;
+			bool lastHolder = Interlocked.Decrement(ref domainCount) == 0;
 			_app_exit_callback();
-			if (t)
+			if (lastHolder)
 			{
 				ShutdownNativeIfStarted();
 			}
@@ -735,9 +735,9 @@ internal partial class Module1
 		{
 			// On a failed load, the count taken in InitializeNativeModule is given back here.
 			// Teardown runs only if this was the last holder.
-			bool t2 = Interlocked.Decrement(ref domainCount) == 0;
+			bool lastHolder = Interlocked.Decrement(ref domainCount) == 0;
 			RunAppExitCallback();
-			if (t2)
+			if (lastHolder)
 			{
 				ShutdownNativeIfStarted();
 			}
@@ -757,10 +757,10 @@ internal partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success), DebuggerStepThrough]
 	internal static unsafe void InitializeNativeModule(CrtImplementationDetails.LanguageSupport* t)
 	{
-		bool num = false;
+		bool counted = false;
 		// The counter increment sits in an empty try's finally. A thread abort then cannot land
-		// between the increment and setting num, so num always matches whether the count was
-		// taken.
+		// between the increment and setting counted, so counted always matches whether the count
+		// was taken.
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
@@ -772,7 +772,7 @@ internal partial class Module1
 			finally
 			{
 				Interlocked.Increment(ref domainCount);
-				num = true;
+				counted = true;
 			}
 			RunStartSteps(t);
 		}
@@ -780,7 +780,7 @@ internal partial class Module1
 		{
 			// Unwinding happens only if the counter was taken. Otherwise the count would be
 			// decremented without a matching increment.
-			if (num)
+			if (counted)
 			{
 				OnUnwindExit(t, innerException);
 			}
@@ -790,7 +790,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			if (num)
+			if (counted)
 			{
 				OnUnwindExit(t, null);
 			}
@@ -814,8 +814,8 @@ internal partial class Module1
 	{
 		// A GC handle with no target is allocated, and its value is stored in the first 4 bytes of
 		// the slot. This layout assumes 32-bit pointers.
-		IntPtr hGlobal = (IntPtr)GCHandle.Alloc(null);
-		*(int*)t = (int)hGlobal.ToPointer();
+		IntPtr handle = (IntPtr)GCHandle.Alloc(null);
+		*(int*)t = (int)handle.ToPointer();
 		return t;
 	}
 
@@ -823,10 +823,10 @@ internal partial class Module1
 	internal static unsafe void FreeGCHandle(HandleSlot* t)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)t);
-		GCHandle gCHandle = (GCHandle)intPtr;
+		GCHandle handle = (GCHandle)intPtr;
 		// The handle is freed and the slot is zeroed, so the slot no longer refers to the freed
 		// handle.
-		gCHandle.Free();
+		handle.Free();
 		*(int*)t = 0;
 	}
 
@@ -834,8 +834,8 @@ internal partial class Module1
 	internal static unsafe HandleSlot* SetHandleTarget(HandleSlot* t, string value)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)t);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Target = value;
+		GCHandle handle = (GCHandle)intPtr;
+		handle.Target = value;
 		return t;
 	}
 
@@ -843,8 +843,8 @@ internal partial class Module1
 	{
 		// The cast assumes the handle target was set to a string by SetHandleTarget.
 		IntPtr intPtr = new IntPtr(*(int*)t);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		return (string)gCHandle.Target;
+		GCHandle handle = (GCHandle)intPtr;
+		return (string)handle.Target;
 	}
 
 	[SpecialName]
@@ -856,14 +856,12 @@ internal partial class Module1
 	internal static unsafe sbyte* GetLogicErrorMessage(std.logic_error* t)
 	{
 		// The message string sits 12 bytes into the exception object.
-		sbyte* char_P2 = GetStringData((std.ExceptionBase*)((byte*)t + 12));
-		return char_P2;
+		return GetStringData((std.ExceptionBase*)((byte*)t + 12));
 	}
 
 	internal static unsafe sbyte* GetRuntimeErrorMessage(std.runtime_error* t)
 	{
-		sbyte* char_P2 = GetStringData((std.ExceptionBase*)((byte*)t + 12));
-		return char_P2;
+		return GetStringData((std.ExceptionBase*)((byte*)t + 12));
 	}
 
 	internal static unsafe void _AtModuleExit_m(delegate*<void> pf)
@@ -887,7 +885,7 @@ internal partial class Module1
 	{
 		std._Fac_node* _Ptr;
 		int _Count = 0;
-		bool flag = false;
+		bool locked = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
@@ -897,10 +895,10 @@ internal partial class Module1
 			}
 			finally
 			{
-				// The lock is taken inside a finally, and flag records it, so the outer finally
+				// The lock is taken inside a finally, and locked records it, so the outer finally
 				// releases it only if it was actually entered.
 				EnterLockit(_Count);
-				flag = true;
+				locked = true;
 			}
 			// The list is popped head first. facetListHead is advanced before each node is destroyed,
 			// so it never points at freed memory.
@@ -913,7 +911,7 @@ internal partial class Module1
 		}
 		finally
 		{
-			if (flag)
+			if (locked)
 			{
 				LeaveLockit(_Count);
 			}
@@ -943,7 +941,7 @@ internal partial class Module1
 		// The node is 8 bytes: the previous list head at offset 0, and the facet pointer at offset
 		// 4.
 		std._Fac_node* ptr = (std._Fac_node*)@new(8u);
-		bool flag = false;
+		bool filled = false;
 		std._Fac_node* result;
 		try
 		{
@@ -957,13 +955,13 @@ internal partial class Module1
 			{
 				result = null;
 			}
-			flag = true;
+			filled = true;
 		}
 		finally
 		{
 			// If filling the node throws, the fresh allocation is released before the exception
 			// leaves.
-			if (!flag)
+			if (!filled)
 			{
 				delete((void*)ptr);
 			}
@@ -1091,9 +1089,8 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe int _initatexit_m()
 	{
-		bool flag = true;
 		int result = 0;
-		if (InitLocalAndCheck() == flag)
+		if (InitLocalAndCheck())
 		{
 			// 128 bytes hold 32 four-byte function pointers, which matches the capacity of 32 set
 			// just below. The start pointer is stored encoded.
@@ -1110,8 +1107,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe int _initatexit_app_domain()
 	{
-		bool value = true;
-		if (InitLocalAndCheck() == value)
+		if (InitLocalAndCheck())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
 			__onexitbegin_app_domain = (void**)_encode_pointer(intPtr.ToPointer());
@@ -1538,7 +1534,7 @@ internal partial class Module1
 	internal static unsafe std.TreeNodeBase._Node* LowerBoundTreeNode(std.TreeContainer* t, int* _Keyval)
 	{
 		std.TreeNodeBase._Node* ptr = *GetTreeRootLink(t);
-		std.TreeNodeBase._Node* ptr2 = *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24);
+		std.TreeNodeBase._Node* bound = *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24);
 		// This finds the first node whose key is not less than _Keyval. When every key is smaller,
 		// the result is the head, which is end.
 		while (*GetTreeNodeIsNil(ptr) == 0)
@@ -1549,10 +1545,10 @@ internal partial class Module1
 				ptr = *GetTreeNodeRight(ptr);
 				continue;
 			}
-			ptr2 = ptr;
+			bound = ptr;
 			ptr = *GetTreeNodeLeft(ptr);
 		}
-		std.TreeNodeBase._Node* result = ptr2;
+		std.TreeNodeBase._Node* result = bound;
 		return result;
 	}
 
@@ -1791,8 +1787,7 @@ internal partial class Module1
 	internal static unsafe void AssignNodePointer(std.TreeNodeBase._Nodeptr* _Ptr, std.TreeNodeBase._Nodeptr* _Val)
 	{
 		std.TreeNodeBase._Nodeptr* ptr;
-		void* where = (void*)_Ptr;
-		ptr = (std.TreeNodeBase._Nodeptr*)@new(4u, where);
+		ptr = (std.TreeNodeBase._Nodeptr*)@new(4u, _Ptr);
 		if (ptr != null)
 		{
 			*(int*)ptr = *(int*)_Val;
@@ -2120,8 +2115,7 @@ internal partial class Module1
 			// end 0x1010 give 4.
 			result = *(int*)((byte*)t + 20) - *(int*)((byte*)t + 12) >> 2;
 		}
-		uint result2 = (uint)result;
-		return result2;
+		return (uint)result;
 	}
 
 	internal static unsafe std.VectorIterator* VectorBegin(std.VectorContainer* t, std.VectorIterator* __unnamed001)
@@ -2229,7 +2223,7 @@ internal partial class Module1
 	internal static unsafe std.SetNodeBase._Node* LowerBoundSetNode(std.SetContainer* t, int* _Keyval)
 	{
 		std.SetNodeBase._Node* ptr = *GetSetRootLink(t);
-		std.SetNodeBase._Node* ptr2 = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
+		std.SetNodeBase._Node* bound = *(std.SetNodeBase._Nodeptr*)((byte*)t + 24);
 		while (*GetSetNodeIsNil(ptr) == 0)
 		{
 			if (CompareKeysLess((std.KeyLess*)((byte*)t + 8), GetSetNodeKey(ptr), _Keyval))
@@ -2237,10 +2231,10 @@ internal partial class Module1
 				ptr = *GetSetNodeRight(ptr);
 				continue;
 			}
-			ptr2 = ptr;
+			bound = ptr;
 			ptr = *GetSetNodeLeft(ptr);
 		}
-		std.SetNodeBase._Node* result = ptr2;
+		std.SetNodeBase._Node* result = bound;
 		return result;
 	}
 
@@ -2558,8 +2552,7 @@ internal partial class Module1
 	internal static unsafe void AssignSetNodePointer(std.SetNodeBase._Nodeptr* _Ptr, std.SetNodeBase._Nodeptr* _Val)
 	{
 		std.SetNodeBase._Nodeptr* ptr;
-		void* where = (void*)_Ptr;
-		ptr = (std.SetNodeBase._Nodeptr*)@new(4u, where);
+		ptr = (std.SetNodeBase._Nodeptr*)@new(4u, _Ptr);
 		if (ptr != null)
 		{
 			*(int*)ptr = *(int*)_Val;
@@ -2639,13 +2632,13 @@ internal partial class Module1
 	{
 		// The element count is found from the byte distance. The returned pointer is the end of
 		// the destination range, even when the count is 0.
-		uint num = (uint)(int)((byte*)_Last - (byte*)_First >> 2);
+		uint count = (uint)(int)((byte*)_Last - (byte*)_First >> 2);
 		int* result;
-		int* ptr = (int*)((byte*)_Dest + (int)(num * 4u));
-		if (num > 0u)
+		int* ptr = (int*)((byte*)_Dest + (int)(count * 4u));
+		if (count > 0u)
 		{
 			// memmove_s tolerates overlapping source and destination ranges.
-			memmove_s(_Dest, num * 4u, _First, num * 4u);
+			memmove_s(_Dest, count * 4u, _First, count * 4u);
 		}
 		result = ptr;
 		return result;
@@ -2665,13 +2658,13 @@ internal partial class Module1
 
 	internal static unsafe int* CopyBackwardScalar(int* _First, int* _Last, int* _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
-		int num = (int)((byte*)_Last - (byte*)_First >> 2);
+		int count = (int)((byte*)_Last - (byte*)_First >> 2);
 		// This copies backward: _Dest is the end of the destination, and the start returned is
 		// _Dest minus the byte length.
-		int* ptr = (int*)((byte*)_Dest - num * 4);
-		if (num > 0)
+		int* ptr = (int*)((byte*)_Dest - count * 4);
+		if (count > 0)
 		{
-			memmove_s(ptr, (uint)(num * 4), _First, (uint)(num * 4));
+			memmove_s(ptr, (uint)(count * 4), _First, (uint)(count * 4));
 		}
 		int* result = ptr;
 		return result;
@@ -2707,12 +2700,12 @@ internal partial class Module1
 
 	internal static unsafe int* UninitCopyScalar(int* _First, int* _Last, int* _Dest, std.VectorAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
-		uint num = (uint)(int)((byte*)_Last - (byte*)_First >> 2);
+		uint count = (uint)(int)((byte*)_Last - (byte*)_First >> 2);
 		int* result;
-		int* ptr = (int*)((byte*)_Dest + (int)(num * 4u));
-		if (num > 0u)
+		int* ptr = (int*)((byte*)_Dest + (int)(count * 4u));
+		if (count > 0u)
 		{
-			memmove_s(_Dest, num * 4u, _First, num * 4u);
+			memmove_s(_Dest, count * 4u, _First, count * 4u);
 		}
 		result = ptr;
 		return result;
@@ -3008,17 +3001,17 @@ internal partial class Module1
 	internal static int ExitEvent(int hCam, int s32Which)
 	{
 		// Forwarded with no handle check, so a zero handle reaches the API.
-		int t = 0;
-		t = is_ExitEvent((uint)hCam, s32Which);
-		int result = t;
+		int status = 0;
+		status = is_ExitEvent((uint)hCam, s32Which);
+		int result = status;
 		return result;
 	}
 
 	internal static int EnableEvent(int hCam, int s32Which)
 	{
-		int t = 0;
-		t = is_EnableEvent((uint)hCam, s32Which);
-		int result = t;
+		int status = 0;
+		status = is_EnableEvent((uint)hCam, s32Which);
+		int result = status;
 		return result;
 	}
 
@@ -3042,8 +3035,8 @@ internal partial class Module1
 	{
 		// The window handle arrives as an int and is cast straight to a native window pointer,
 		// with no handle or pointer check.
-		int t = is_EnableMessage((uint)hCam, s32Which, (HWND__*)hWnd);
-		return t;
+		int status = is_EnableMessage((uint)hCam, s32Which, (HWND__*)hWnd);
+		return status;
 	}
 
 	internal static unsafe int GetImageMemPitch(int hCam, int* ps32Pitch)
@@ -3363,17 +3356,17 @@ internal partial class Module1
 
 	internal static int GetOsVersion()
 	{
-		int t = 0;
-		t = is_GetOsVersion();
-		int result = t;
+		int status = 0;
+		status = is_GetOsVersion();
+		int result = status;
 		return result;
 	}
 
 	internal static int GetDLLVersion()
 	{
-		int t = 0;
-		t = is_GetDLLVersion();
-		int result = t;
+		int status = 0;
+		status = is_GetDLLVersion();
+		int result = status;
 		return result;
 	}
 
@@ -3547,10 +3540,10 @@ internal partial class Module1
 
 	internal static unsafe int ParameterSet(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
-		int t = 0;
+		int status = 0;
 		if (hCam == 0)
 		{
-			t = 1;
+			status = 1;
 		}
 		else
 		{
@@ -3558,14 +3551,14 @@ internal partial class Module1
 			// sent with a null buffer and size 0, so any pParam given with them is ignored.
 			if (u32Command == 2u || u32Command == 4u)
 			{
-				t = is_ParameterSet((uint)hCam, u32Command, pParam, u32SizeOfParam);
+				status = is_ParameterSet((uint)hCam, u32Command, pParam, u32SizeOfParam);
 			}
 			else
 			{
-				t = is_ParameterSet((uint)hCam, u32Command, null, 0u);
+				status = is_ParameterSet((uint)hCam, u32Command, null, 0u);
 			}
 		}
-		int result = t;
+		int result = status;
 		return result;
 	}
 
@@ -3590,9 +3583,9 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int Configuration(uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
-		int t = 0;
-		t = is_Configuration(u32Command, pParam, u32SizeOfParam);
-		int result = t;
+		int status = 0;
+		status = is_Configuration(u32Command, pParam, u32SizeOfParam);
+		int result = status;
 		return result;
 	}
 
@@ -3680,18 +3673,18 @@ internal partial class Module1
 	{
 		// A zero handle yields 1. Otherwise the API result is returned, and a null array pointer
 		// is not rejected here.
-		int result, num;
+		int status, result;
 		if (hCam == 0)
 		{
-			num = 1;
+			result = 1;
 		}
 		else
 		{
-			result = 0;
-			result = is_GetHdrKneepoints((uint)hCam, pKneepointArray, s32KneepointArraySize);
-			num = result;
+			status = 0;
+			status = is_GetHdrKneepoints((uint)hCam, pKneepointArray, s32KneepointArraySize);
+			result = status;
 		}
-		return num;
+		return result;
 	}
 
 	internal static unsafe int GetHdrKneepointInfo(int hCam, _KNEEPOINTINFO* pKneepointInfo, uint u32KneepointInfoSize)
@@ -4294,19 +4287,19 @@ internal partial class Module1
 
 	internal static unsafe int IpConfig(int s32Id, _UEYE_ETH_ADDR_MAC* pMac, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
-		int t = 0;
+		int status = 0;
 		// pMac is dereferenced before the call to pass the address by value, so a null pMac faults
 		// here rather than yielding 125.
-		t = is_IpConfig(s32Id, *pMac, u32Command, pParam, u32SizeOfParam);
-		int result = t;
+		status = is_IpConfig(s32Id, *pMac, u32Command, pParam, u32SizeOfParam);
+		int result = status;
 		return result;
 	}
 
 	internal static int SetPacketFilter(int s32AdapterId, uint u32FilterSetting)
 	{
-		int t = 0;
-		t = is_SetPacketFilter(s32AdapterId, u32FilterSetting);
-		int result = t;
+		int status = 0;
+		status = is_SetPacketFilter(s32AdapterId, u32FilterSetting);
+		int result = status;
 		return result;
 	}
 
@@ -4369,11 +4362,11 @@ internal partial class Module1
 
 	internal static unsafe int HotPixel(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
-		int t = 0;
-		int num;
+		int status = 0;
+		int result;
 		if (hCam == 0)
 		{
-			num = 1;
+			result = 1;
 		}
 		else
 		{
@@ -4381,16 +4374,15 @@ internal partial class Module1
 			// the same either way, and only its declared type differs.
 			if (u32Command == 33041u || u32Command == 33042u)
 			{
-				char* u32Command2 = (char*)pParam;
-				t = is_HotPixel((uint)hCam, u32Command, u32Command2, u32SizeOfParam);
+				char* charBuffer = (char*)pParam;
+				status = is_HotPixel((uint)hCam, u32Command, charBuffer, u32SizeOfParam);
 			}
 			else
 			{
-				t = is_HotPixel((uint)hCam, u32Command, pParam, u32SizeOfParam);
+				status = is_HotPixel((uint)hCam, u32Command, pParam, u32SizeOfParam);
 			}
-			num = t;
+			result = status;
 		}
-		int result = num;
 		return result;
 	}
 
@@ -4564,10 +4556,10 @@ internal partial class Module1
 
 	internal static unsafe int BootBoost(int hCam, uint u32Command, void* pParam, uint u32SizeOfParam)
 	{
-		int t = 0;
+		int status = 0;
 		// Forwarded with no handle or pointer check, so all validation is left to the API.
-		t = is_BootBoost((uint)hCam, u32Command, pParam, u32SizeOfParam);
-		int result = t;
+		status = is_BootBoost((uint)hCam, u32Command, pParam, u32SizeOfParam);
+		int result = status;
 		return result;
 	}
 
