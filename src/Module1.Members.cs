@@ -148,7 +148,7 @@ internal partial class Module1
 				__exit_list_size_app_domain *= 2u;
 				__onexitbegin_app_domain = (void**)_encode_pointer(begin);
 			}
-			*end = _encode_pointer((void*)pf);
+			*end = _encode_pointer(pf);
 			__onexitend_app_domain = (void**)_encode_pointer(end + 1);
 			return 0;
 		}
@@ -222,7 +222,7 @@ internal partial class Module1
 		std.locale.facet* facet = ReleaseFacet((std.locale.facet*)(*(int*)((byte*)t + 4)));
 		if (facet != null)
 		{
-			delete((void*)facet);
+			delete(facet);
 		}
 	}
 

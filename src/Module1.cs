@@ -925,9 +925,9 @@ internal partial class Module1
 		// down.
 		if ((_Forced & 1u) != 0u)
 		{
-			delete((void*)t);
+			delete(t);
 		}
-		return (void*)t;
+		return t;
 	}
 
 	internal static unsafe void RegisterFacet(std.locale.facet* _Fac)
@@ -963,7 +963,7 @@ internal partial class Module1
 			// leaves.
 			if (!filled)
 			{
-				delete((void*)ptr);
+				delete(ptr);
 			}
 		}
 		// The new node becomes the head, so the list is kept in reverse order of registration.
@@ -1130,7 +1130,7 @@ internal partial class Module1
 	{
 		// The function-pointer argument is really a metadata token. It is resolved against this
 		// module's handle to get the callable address.
-		IntPtr pointer = GetThisModuleHandle().ResolveMethodHandle((int)(void*)methodToken).GetFunctionPointer();
+		IntPtr pointer = GetThisModuleHandle().ResolveMethodHandle((int)methodToken).GetFunctionPointer();
 		return (delegate*<void*>)pointer.ToPointer();
 	}
 
@@ -1215,10 +1215,9 @@ internal partial class Module1
 		DestroyMemoryManagerMembers(t);
 		if ((_Forced & 1u) != 0u)
 		{
-			delete((void*)t);
+			delete(t);
 		}
-		void* result = (void*)t;
-		return result;
+		return t;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1451,7 +1450,7 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateTreeNode(std.TreeNodeAllocator* t, std.TreeNodeBase._Node* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe void DestroyTreeNode(std.TreeNodeAllocator* t, std.TreeNodeBase._Node* _Ptr)
@@ -1506,7 +1505,7 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateAuxCont(std.AuxContAllocator* t, std._Aux_cont* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe std.TreeValue* GetTreeNodeValue(std.TreeNodeBase._Node* _Pnode)
@@ -2039,7 +2038,7 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateSetNode(std.SetNodeAllocator* t, std.SetNodeBase._Node* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe void DestroySetNode(std.SetNodeAllocator* t, std.SetNodeBase._Node* _Ptr)
@@ -2251,7 +2250,7 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateVector(std.VectorAllocator* t, int* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe int* AllocateVectorStorage(std.VectorAllocator* t, uint _Count)
@@ -2599,7 +2598,7 @@ internal partial class Module1
 		{
 			*_First = *_Val;
 			// The step is one int, because 4 / sizeof(int) is 1.
-			_First = (int*)_First + 4 / (int)sizeof(int);
+			_First = _First + 4 / sizeof(int);
 		}
 	}
 
@@ -2632,7 +2631,7 @@ internal partial class Module1
 	{
 		// The element count is found from the byte distance. The returned pointer is the end of
 		// the destination range, even when the count is 0.
-		uint count = (uint)(int)((byte*)_Last - (byte*)_First >> 2);
+		uint count = (uint)((byte*)_Last - (byte*)_First >> 2);
 		int* result;
 		int* ptr = (int*)((byte*)_Dest + (int)(count * 4u));
 		if (count > 0u)
@@ -2694,13 +2693,13 @@ internal partial class Module1
 		{
 			_Count -= 1u;
 			*_First = *_Val;
-			_First = (int*)_First + 4 / (int)sizeof(int);
+			_First = _First + 4 / sizeof(int);
 		}
 	}
 
 	internal static unsafe int* UninitCopyScalar(int* _First, int* _Last, int* _Dest, std.VectorAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
-		uint count = (uint)(int)((byte*)_Last - (byte*)_First >> 2);
+		uint count = (uint)((byte*)_Last - (byte*)_First >> 2);
 		int* result;
 		int* ptr = (int*)((byte*)_Dest + (int)(count * 4u));
 		if (count > 0u)
