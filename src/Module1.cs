@@ -1228,21 +1228,19 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.TreeContainer.iterator* BeginTreeIterator(std.TreeContainer* t, std.TreeContainer.iterator* __unnamed001)
+	internal static unsafe std.TreeContainer.iterator* BeginTreeIterator(std.TreeContainer* t, std.TreeContainer.iterator* _Result)
 	{
 		// The leftmost node is reached through the head node's left link. For an empty tree that
 		// link is the head itself, so begin equals end.
-		MakeTreeIterator(__unnamed001, *GetTreeLeftmostLink(t), t);
-		std.TreeContainer.iterator* result = __unnamed001;
-		return result;
+		MakeTreeIterator(_Result, *GetTreeLeftmostLink(t), t);
+		return _Result;
 	}
 
-	internal static unsafe std.TreeContainer.iterator* EndTreeIterator(std.TreeContainer* t, std.TreeContainer.iterator* __unnamed001)
+	internal static unsafe std.TreeContainer.iterator* EndTreeIterator(std.TreeContainer* t, std.TreeContainer.iterator* _Result)
 	{
 		// The head, or sentinel, node is stored at offset 24 and serves as the end position.
-		MakeTreeIterator(__unnamed001, *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24), t);
-		std.TreeContainer.iterator* result = __unnamed001;
-		return result;
+		MakeTreeIterator(_Result, *(std.TreeNodeBase._Nodeptr*)((byte*)t + 24), t);
+		return _Result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1334,11 +1332,10 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.TreeContainer.iterator* FindTreeLowerBound(std.TreeContainer* t, std.TreeContainer.iterator* __unnamed001, int* _Keyval)
+	internal static unsafe std.TreeContainer.iterator* FindTreeLowerBound(std.TreeContainer* t, std.TreeContainer.iterator* _Result, int* _Keyval)
 	{
-		MakeTreeIterator(__unnamed001, LowerBoundTreeNode(t, _Keyval), t);
-		std.TreeContainer.iterator* result = __unnamed001;
-		return result;
+		MakeTreeIterator(_Result, LowerBoundTreeNode(t, _Keyval), t);
+		return _Result;
 	}
 
 	internal static unsafe std.TreeNodeBase._Nodeptr* GetTreeLeftmostLink(std.TreeContainer* t)
@@ -1810,18 +1807,16 @@ internal partial class Module1
 		DestroySetContainer((std.SetContainer*)t);
 	}
 
-	internal static unsafe std.SetContainer.iterator* BeginSetIterator(std.SetContainer* t, std.SetContainer.iterator* __unnamed001)
+	internal static unsafe std.SetContainer.iterator* BeginSetIterator(std.SetContainer* t, std.SetContainer.iterator* _Result)
 	{
-		MakeSetIterator(__unnamed001, *GetSetLeftmostLink(t), t);
-		std.SetContainer.iterator* result = __unnamed001;
-		return result;
+		MakeSetIterator(_Result, *GetSetLeftmostLink(t), t);
+		return _Result;
 	}
 
-	internal static unsafe std.SetContainer.iterator* EndSetIterator(std.SetContainer* t, std.SetContainer.iterator* __unnamed001)
+	internal static unsafe std.SetContainer.iterator* EndSetIterator(std.SetContainer* t, std.SetContainer.iterator* _Result)
 	{
-		MakeSetIterator(__unnamed001, *(std.SetNodeBase._Nodeptr*)((byte*)t + 24), t);
-		std.SetContainer.iterator* result = __unnamed001;
-		return result;
+		MakeSetIterator(_Result, *(std.SetNodeBase._Nodeptr*)((byte*)t + 24), t);
+		return _Result;
 	}
 
 	internal static unsafe void ClearSetContainer(std.SetContainer* t)
@@ -1915,11 +1910,10 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.SetContainer.iterator* FindSetLowerBound(std.SetContainer* t, std.SetContainer.iterator* __unnamed001, int* _Keyval)
+	internal static unsafe std.SetContainer.iterator* FindSetLowerBound(std.SetContainer* t, std.SetContainer.iterator* _Result, int* _Keyval)
 	{
-		MakeSetIterator(__unnamed001, LowerBoundSetNode(t, _Keyval), t);
-		std.SetContainer.iterator* result = __unnamed001;
-		return result;
+		MakeSetIterator(_Result, LowerBoundSetNode(t, _Keyval), t);
+		return _Result;
 	}
 
 	internal static unsafe void ClearSetSubtree(std.SetContainer* t, std.SetNodeBase._Node* _Rootnode)
@@ -2117,25 +2111,22 @@ internal partial class Module1
 		return (uint)result;
 	}
 
-	internal static unsafe std.VectorIterator* VectorBegin(std.VectorContainer* t, std.VectorIterator* __unnamed001)
+	internal static unsafe std.VectorIterator* VectorBegin(std.VectorContainer* t, std.VectorIterator* _Result)
 	{
-		InitVectorIterator(__unnamed001, (int*)(*(int*)((byte*)t + 12)), (std._Container_base_aux*)t);
-		std.VectorIterator* result = __unnamed001;
-		return result;
+		InitVectorIterator(_Result, (int*)(*(int*)((byte*)t + 12)), (std._Container_base_aux*)t);
+		return _Result;
 	}
 
-	internal static unsafe std.VectorConstIterator* VectorEnd(std.VectorContainer* t, std.VectorConstIterator* __unnamed001)
+	internal static unsafe std.VectorConstIterator* VectorEnd(std.VectorContainer* t, std.VectorConstIterator* _Result)
 	{
-		InitVectorConstIterator(__unnamed001, (int*)(*(int*)((byte*)t + 16)), (std._Container_base_aux*)t);
-		std.VectorConstIterator* result = __unnamed001;
-		return result;
+		InitVectorConstIterator(_Result, (int*)(*(int*)((byte*)t + 16)), (std._Container_base_aux*)t);
+		return _Result;
 	}
 
-	internal static unsafe std.VectorIterator* VectorEnd(std.VectorContainer* t, std.VectorIterator* __unnamed001)
+	internal static unsafe std.VectorIterator* VectorEnd(std.VectorContainer* t, std.VectorIterator* _Result)
 	{
-		InitVectorIterator(__unnamed001, (int*)(*(int*)((byte*)t + 16)), (std._Container_base_aux*)t);
-		std.VectorIterator* result = __unnamed001;
-		return result;
+		InitVectorIterator(_Result, (int*)(*(int*)((byte*)t + 16)), (std._Container_base_aux*)t);
+		return _Result;
 	}
 
 	internal static unsafe uint GetVectorSize(std.VectorContainer* t)
@@ -2322,11 +2313,10 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.VectorConstIterator* VectorBegin(std.VectorContainer* t, std.VectorConstIterator* __unnamed001)
+	internal static unsafe std.VectorConstIterator* VectorBegin(std.VectorContainer* t, std.VectorConstIterator* _Result)
 	{
-		InitVectorConstIterator(__unnamed001, (int*)(*(int*)((byte*)t + 12)), (std._Container_base_aux*)t);
-		std.VectorConstIterator* result = __unnamed001;
-		return result;
+		InitVectorConstIterator(_Result, (int*)(*(int*)((byte*)t + 12)), (std._Container_base_aux*)t);
+		return _Result;
 	}
 
 	internal static unsafe uint GetVectorMaxSize(std.VectorContainer* t)
