@@ -414,19 +414,19 @@ public unsafe class CameraTests : IDisposable
 	{
 		double value;
 		// A zero handle answers 1 before any pointer is looked at.
-		Assert.Equal(1, Module1.Exposure(0, CameraApi.Get, &value, 8u));
-		Assert.Equal(1, Module1.GetSensorInfo(0, null));
-		Assert.Equal(1, Module1.GetDeviceInfo(0, CameraApi.Get, &value, 4u));
-		Assert.Equal(1, Module1.GetTimeout(0, 0u, null));
+		Assert.Equal(CameraApi.InvalidHandle, Module1.Exposure(0, CameraApi.Get, &value, 8u));
+		Assert.Equal(CameraApi.InvalidHandle, Module1.GetSensorInfo(0, null));
+		Assert.Equal(CameraApi.InvalidHandle, Module1.GetDeviceInfo(0, CameraApi.Get, &value, 4u));
+		Assert.Equal(CameraApi.InvalidHandle, Module1.GetTimeout(0, 0u, null));
 		// A required null pointer answers 125.
-		Assert.Equal(125, Module1.GetSensorInfo(cam, null));
-		Assert.Equal(125, Module1.GetTimeout(cam, 0u, null));
-		Assert.Equal(125, Module1.SetFrameRate(cam, 5.0, null));
+		Assert.Equal(CameraApi.InvalidParameter, Module1.GetSensorInfo(cam, null));
+		Assert.Equal(CameraApi.InvalidParameter, Module1.GetTimeout(cam, 0u, null));
+		Assert.Equal(CameraApi.InvalidParameter, Module1.SetFrameRate(cam, 5.0, null));
 		// Otherwise the library's own status comes back unchanged.
 		Assert.Equal(CameraApi.InvalidHandle, Module1.Exposure(99, CameraApi.Get, &value, 8u));
 		Assert.Equal(CameraApi.InvalidHandle, Module1.GetDeviceInfo(99, CameraApi.Get, &value, 4u));
 		Assert.Equal(CameraApi.InvalidParameter, Module1.Exposure(cam, 7u, &value, 8u));
 		byte* info = stackalloc byte[240];
-		Assert.Equal(125, Module1.GetHdrKneepointInfo(cam, (_KNEEPOINTINFO*)info, 200u));
+		Assert.Equal(CameraApi.InvalidParameter, Module1.GetHdrKneepointInfo(cam, (_KNEEPOINTINFO*)info, 200u));
 	}
 }
