@@ -1139,8 +1139,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* @new(uint __unnamed000, void* _Where)
 	{
-		void* ptr = _Where;
-		return ptr;
+		return _Where;
 	}
 
 	internal static unsafe void delete(void* __unnamed000, void* __unnamed001)
@@ -1652,17 +1651,16 @@ internal partial class Module1
 	{
 		// Maximum element count for 8-byte-wide nodes under a 32-bit size: 536870911 is
 		// 0x1FFFFFFF. The check against 0 keeps the result at 1 or more.
-		uint num = 536870911u;
-		uint num2;
-		if (0u < num)
+		uint count = 536870911u;
+		uint result;
+		if (0u < count)
 		{
-			num2 = num;
+			result = count;
 		}
 		else
 		{
-			num2 = 1u;
+			result = 1u;
 		}
-		uint result = num2;
 		return result;
 	}
 
@@ -2388,17 +2386,16 @@ internal partial class Module1
 
 	internal static unsafe uint GetMaxNodeCount(std.SetAllocator* t)
 	{
-		uint num = 536870911u;
-		uint num2;
-		if (0u < num)
+		uint count = 536870911u;
+		uint result;
+		if (0u < count)
 		{
-			num2 = num;
+			result = count;
 		}
 		else
 		{
-			num2 = 1u;
+			result = 1u;
 		}
-		uint result = num2;
 		return result;
 	}
 
@@ -2412,17 +2409,16 @@ internal partial class Module1
 	{
 		// 1073741823 is 0x3FFFFFFF, the largest count of 4-byte ints whose byte size fits in 32
 		// bits.
-		uint num = 1073741823u;
-		uint num2;
-		if (0u < num)
+		uint count = 1073741823u;
+		uint result;
+		if (0u < count)
 		{
-			num2 = num;
+			result = count;
 		}
 		else
 		{
-			num2 = 1u;
+			result = 1u;
 		}
-		uint result = num2;
 		return result;
 	}
 
